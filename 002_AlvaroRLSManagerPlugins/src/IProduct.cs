@@ -1,0 +1,8 @@
+namespace Alvaro.RLSManager.Plugins
+{
+    public interface IProduct
+    {
+        string ProductCompany { get; }
+        string ProductModel { get; }
+    }
+}
