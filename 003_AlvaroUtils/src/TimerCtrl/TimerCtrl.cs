@@ -340,13 +340,13 @@ namespace Alvaro.Utils.TimerCtrl
             Object key = _timer.First(x => x.Value == sender).Key;
             if (null != key)
             {
-                OnTimeout(new TimeoutEvent(key));
                 System.Timers.Timer item = (System.Timers.Timer)sender;
                 if (false == item.AutoReset)
                 {
                     Stop(key);
                     _timer.Remove(key);
                 }
+                OnTimeout(new TimeoutEvent(key));
             }
         }
 
