@@ -268,7 +268,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 }
                 else if (this.rdbHorizontal.Checked)
                 {
-                    return SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZON.ToString("d");
+                    return SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL.ToString("d");
                 }
                 else if (this.rdbVertical.Checked)
                 {
@@ -313,7 +313,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             this.pnlFunctionVertical.Visible = true;
                             this.pnlFunctionHorizontal.Visible = false;
                             break;
-                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZON:
+                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL:
                             this.rdbHorizontal.Checked = true;
                             this.rdbAuto.Checked =
                             this.rdbVertical.Checked = false;
@@ -495,7 +495,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 {
                     return null;
                 }
-                else if (this.DetectType == SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZON.ToString("d"))
+                else if (this.DetectType == SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL.ToString("d"))
                 {
                     if (this.chkAreaAutoRefreshHDT.Checked)
                     {
@@ -530,15 +530,15 @@ namespace Alvaro.Detector.Laser.RLS2020
                             return SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE.ToString("d");
                         }
                     }
-                    else if (this.DetectType == SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZON.ToString("d"))
+                    else if (this.AutoFunction == (int)(AutoFunctionList.Bike))
                     {
                         if (this.chkAreaAutoRefreshHDT.Checked)
                         {
-                            return SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE.ToString("d");
+                            return SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE.ToString("d");
                         }
                         else
                         {
-                            return SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE.ToString("d");
+                            return SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE.ToString("d");
                         }
                     }
                     else

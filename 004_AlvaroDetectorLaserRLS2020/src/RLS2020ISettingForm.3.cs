@@ -9,8 +9,8 @@ using System.Xml.Serialization;
 namespace Alvaro.Detector.Laser.RLS2020 {
     public partial class RLS2020ISettingForm : Form {
         public int AutoFunction {
-            get => n;
-            set => n = value;
+            get;
+            set;
         }
 
         private IContainer components = null;
@@ -69,7 +69,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
                 else if (rdbStateMaskSensH.Checked)
                     return ((int)SEARCHUSR_NAMES.SETTING_SENS.HIGH).ToString("d");
                 else if (rdbStateMaskSensM.Checked)
-                    return ((int)SEARCHUSR_NAMES.SETTING_SENS.MID).ToString("d");
+                    return ((int)SEARCHUSR_NAMES.SETTING_SENS.MIDDLE).ToString("d");
                 else
                     return null;
             }
@@ -81,7 +81,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
                             rdbStateMaskSensM.Checked = false;
                             rdbStateMaskSensH.Checked = false;
                             break;
-                        case (int)SEARCHUSR_NAMES.SETTING_SENS.MID:
+                        case (int)SEARCHUSR_NAMES.SETTING_SENS.MIDDLE:
                             rdbStateMaskSensL.Checked = false;
                             rdbStateMaskSensM.Checked = true;
                             rdbStateMaskSensH.Checked = false;
@@ -156,7 +156,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
                 else if (rdbStateAreaChangeSensH.Checked)
                     return ((int)SEARCHUSR_NAMES.SETTING_SENS.HIGH).ToString("d");
                 else if (rdbStateAreaChangeSensM.Checked)
-                    return ((int)SEARCHUSR_NAMES.SETTING_SENS.MID).ToString("d");
+                    return ((int)SEARCHUSR_NAMES.SETTING_SENS.MIDDLE).ToString("d");
                 else
                     return null;
             }
@@ -168,7 +168,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
                             rdbStateAreaChangeSensM.Checked = false;
                             rdbStateAreaChangeSensH.Checked = false;
                             break;
-                        case (int)SEARCHUSR_NAMES.SETTING_SENS.MID:
+                        case (int)SEARCHUSR_NAMES.SETTING_SENS.MIDDLE:
                             rdbStateAreaChangeSensL.Checked = false;
                             rdbStateAreaChangeSensM.Checked = true;
                             rdbStateAreaChangeSensH.Checked = false;
@@ -364,14 +364,14 @@ namespace Alvaro.Detector.Laser.RLS2020 {
         }
 
         protected virtual void OnSave(SettingFormSaveClicked e) {
-            if (l != null) {
-                l(this, e);
+            if (Save != null) {
+                Save(this, e);
             }
         }
 
         protected virtual void OnUpdateArea(SettingFormUpdateArea e) {
-            if (m != null) {
-                m(this, e);
+            if (UpdateArea != null) {
+                UpdateArea(this, e);
             }
         }
 

@@ -6,9 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using Alvaro.CustomControls;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Detector.Laser.Window;
 using Alvaro.Utils;
-using Alvaro.Utils.Controls;
 using Alvaro.Utils.Lists;
 
 #endregion
@@ -37,8 +35,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.MapData.MapDetectorSt.AreaLineH = int.Parse(AreaDistanceWidth);
             _mapConfig.MapData.MapDetectorSt.AreaLineV = int.Parse(AreaDistanceHeight);
 
-            if (DetectType == ((int) SEARCHUSR_NAMES.SETTING_ALERT_MODE).ToString("d")
-                || (DetectType == ((int) SEARCHUSR_NAMES.SETTING_AUTO_MODE).ToString("d")
+            if (DetectType == ((int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL).ToString("d")
+                || (DetectType == ((int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d")
                     && AutoFunction == 0))
             {
                 _mapConfig.MapData.MapDetectorSt.DetectVLine = int.Parse(DetectVLine);
@@ -296,7 +294,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             for (var i = 0; i < _searchInit.TotalStep; i += _searchInit.TotalStep / _searchInit.ActiveStep)
             {
-                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInfo.TotalStep - i - 1], i/2, false);
+                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInit.TotalStep - i - 1], i/2, false);
             }
 
             btnConfirm1.Enabled = false;
@@ -429,8 +427,8 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             var detectionMode = int.Parse(DetectType);
 
-            //1sモード
-            if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_1S_MODE)
+            //水平モード (horizontal mode)
+            if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL)
             {
                 //検知領域自動リフレッシュ
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_INTERVAL_ENABLE, "1");
@@ -442,7 +440,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 //新規アラーム経過時間
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_ALERT_MOB_ALARM_TIME, "0");
             }
-            else if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE)
+            else if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL)
             {
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_MOB_HEIGHT, DetectVMobHeight);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, DetectVLine);
@@ -456,7 +454,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_ANIMAL, DetectVAnimal);
             }
             //自動モード
-            else if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_AUTO_MODE)
+            else if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO)
             {
                 if (AutoFunction == 1)
                 {

@@ -20,7 +20,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 for (i = 0; i < this._searchInfo.TotalStep; i++)
                 {
                     numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] : this._searchInit.Distance[i];
-                    numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] > int.Parse(this.AreaOffset)) ? detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] : int.Parse(this.AreaOffset);
+                    numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] > int.Parse(this.AreaOffset)) ? numArray2[i] : int.Parse(this.AreaOffset);
                 }
             }
             else

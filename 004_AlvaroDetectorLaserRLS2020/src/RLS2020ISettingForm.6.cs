@@ -4,8 +4,7 @@ using System.IO.Compression;
 using System.Media;
 using System.Windows.Forms;
 
-using OriginalCtrl;
-using OriginalCtrl.SceneCtrl;
+using Alvaro.OriginalCtrl;
 
 using Alvaro.Detector.Laser.Map;
 

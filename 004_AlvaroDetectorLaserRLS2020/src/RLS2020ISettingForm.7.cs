@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using Utils;
-using Plugin;
+using Alvaro.Utils;
+using Alvaro.RLSManager.Plugins;
 using Alvaro.Detector.Laser.Map;
 using Alvaro.CustomControls;
 
@@ -14,7 +14,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// <summary>
         /// 各設定情報のタブ名を定義した列挙体
         /// </summary>
-        private enum TabPage : int
+        private enum SettingPage : int
         {
             DETECT_SETTING1,
             DETECT_SETTING2,

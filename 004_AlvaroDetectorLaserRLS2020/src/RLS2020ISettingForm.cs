@@ -18,7 +18,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             get { return "ALVARO.CO.,LTD."; }
         }
 
-        public string ProductModel
+        public virtual string ProductModel
         {
             get { return "RLS-2020I"; }
         }
@@ -34,7 +34,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         public void ShowSettingWindow(bool vertical, bool horizontal, float zoom)
         {
-            using (RLS2020ISettingForm _form = new RLS2020ISettingForm())
+            using (IDetectionSettingForm _form = CreateSettingForm(null))
             {
                 _form.Vertical = vertical;
                 _form.Horizontal = horizontal;
@@ -72,7 +72,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
         public void ShowSettingWindow(Utils.Lists.ListTable conf, bool vertical, bool horizontal, float zoom)
         {
-            using (RLS2020ISettingForm _form = new RLS2020ISettingForm(conf))
+            using (IDetectionSettingForm _form = CreateSettingForm(conf))
             {
                 _form.Vertical = vertical;
                 _form.Horizontal = horizontal;
@@ -154,6 +154,13 @@ namespace Alvaro.Detector.Laser.RLS2020
                 _form.StartPosition = FormStartPosition.CenterParent;
                 _form.ShowDialog();
             }
+        }
+        /// <summary>
+        /// The detection settings window of this model; conf, when not null, overrides the files' values.
+        /// </summary>
+        internal virtual IDetectionSettingForm CreateSettingForm(Utils.Lists.ListTable conf)
+        {
+            return conf == null ? new RLS2020ISettingForm() : new RLS2020ISettingForm(conf);
         }
         protected int ReadAutoFunctionFile()
         {

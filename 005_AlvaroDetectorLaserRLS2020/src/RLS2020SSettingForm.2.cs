@@ -4,7 +4,6 @@ namespace Alvaro.Detector.Laser.RLS2020
     using System.Windows.Forms;
     using Alvaro.Utils.TimerCtrl;
     using Alvaro.Utils.Lists;
-    using Alvaro.Utils.XmlConfigParser;
     using Alvaro.Detector.Laser.Map;
     using System.ComponentModel.Design;
 
@@ -28,18 +27,18 @@ namespace Alvaro.Detector.Laser.RLS2020
                     } else {
                         return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                     }
-                } else if (this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.BOTH).ToString("d")) {
+                } else if (this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d")) {
                     if (this.AutoFunction == 0) {
                         if (this.chkAreaAutoRefreshVDT.Checked) {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
                         } else {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                         }
-                    } else if (this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL).ToString("d")) {
+                    } else if (this.AutoFunction == 1) {     // AUTO with the horizontal function (was a DetectType test that never held, with inverted results)
                         if (this.chkAreaAutoRefreshHDT.Checked) {
-                            return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
-                        } else {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
+                        } else {
+                            return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                         }
                     } else {
                         return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
@@ -137,9 +136,10 @@ namespace Alvaro.Detector.Laser.RLS2020
             get {
                 //無効(有効(強化時のみ)の場合)
                 if (this.rdbEnvResistDisable.Checked) {
-                    if (this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.SITUATIONS_ELEVATED).ToString("d") ||
-                        this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.STRAIGHT_ROAD).ToString("d") ||
-                        this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.RECOMMENDED).ToString("d")) {
+                    // compares the situation (the first commit compared DetectType, an alert mode)
+                    if (this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.SITUATIONS_ELEVATED).ToString("d") ||
+                        this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.STRAIGHT_ROAD).ToString("d") ||
+                        this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.RECOMMENDED).ToString("d")) {
 
                         return ((int)SEARCHUSR_NAMES.SETTING_BADENV.DISABLE_ABSOLUTE).ToString("d");
                     }
@@ -523,15 +523,6 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
 
 
-        /// <summary>
-        /// 省電力モード時の動作モード
-        /// </summary>
-        #region　規格化開発(省電力感度切替機能)
-        public int AutoFunction {
-            get { return this.l; }
-            set { this.l = value; }
-        }
-        #endregion
         #endregion
 
         private System.ComponentModel.IContainer components = null;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Utils;
 using Alvaro.Detector.Laser.Map;
 
 namespace Alvaro.Detector.Laser.RLS2020
@@ -11,6 +10,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         public RLS2020SSettingForm(Alvaro.Utils.Lists.ListTable conf) : this()
         {
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.STATE_SETTING_SITUATION, conf.GetValue(SEARCHUSR_NAMES.STATE_SETTING_SITUATION));//設置環境
+            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_BAD_ENV, conf.GetValue(SEARCHUSR_NAMES.SEARCH_BAD_ENV));//劣悪な環境下での対策 (shown and saved, so taken from conf too)
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_TYPE,conf.GetValue(SEARCHUSR_NAMES.DETECT_TYPE));
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MIN, conf.GetValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MIN));//最小検出物体サイズ
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MAX, conf.GetValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MAX));//最大検出物体サイズ
@@ -50,14 +50,14 @@ namespace Alvaro.Detector.Laser.RLS2020
         protected virtual void OnSave(SettingFormSaveClicked e)
         {
             // if there is an event handler
-            if (j != null)
-                j(this, e);
+            if (Save != null)
+                Save(this, e);
         }
         protected virtual void OnUpdateArea(SettingFormUpdateArea e)
         {
             // if there is an event handler
-            if (k != null)
-                k(this, e);
+            if (UpdateArea != null)
+                UpdateArea(this, e);
         }
         #endregion
         
@@ -76,7 +76,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             lblView.Invalidate();
             trbZoom.Value = (int)(trbZoom.Maximum + 1 - trbZoom.Maximum / Zoom);
-            btnUpdateView1.Text = RLS2020SSettingFormCustomRes.BTN_START_AREA_UPDATE;
+            btnUpdateView1.Text = RLS2020ISettingFormCustomRes.BTN_START_AREA_UPDATE;
             this.Refresh();
             ChangeWindowState();
         }
@@ -397,7 +397,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _map.DelAllDetectionAreaPoint();
             for (int n = 0; n < _searchInit.TotalStep; n += _searchInit.TotalStep / _searchInit.ActiveStep)
             {
-                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInfo.TotalStep - n - 1], n / 2, false);
+                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInit.TotalStep - n - 1], n / 2, false);
             }
             btnConfirm1.Enabled = false;
             lblView.Invalidate();
@@ -441,14 +441,14 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             switch (function)
             { 
-                case (int)TableDataRow.LABEL1:
+                case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL:
                 
                     break;
-                case (int)TableDataRow.LABEL2:
+                case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL:
 
                     break;
 
-                case (int)TableDataRow.HYSTERESIS_FEATURE:
+                case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO:
                     break;
             }
         }

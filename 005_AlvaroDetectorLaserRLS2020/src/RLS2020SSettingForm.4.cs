@@ -10,10 +10,7 @@
  */
 using System.Drawing;
 using System.Windows.Forms;
-using Alvaro.Detector.Laser.Control;
 using Alvaro.Utils.Lists;
-using Alvaro.Plugin;
-using Alvaro.Detector.Laser.Utils;
 using Alvaro.Detector.Laser.Map;
 
 namespace Alvaro.Detector.Laser.RLS2020
@@ -117,12 +114,25 @@ namespace Alvaro.Detector.Laser.RLS2020
             txtMask1Name.Text = _maskingSetting[0].Name;
             // マスキング1
             rdbMask1Enable.Checked = (_maskingSetting[0].Enable == 1) ? true : false;
-            // Only the first masking setting fills the name box and radio buttons here; Enable 1
+            // Each masking setting fills its own tab's name box and radio buttons; Enable 1
             // checks the enable button, and Detect 0 checks mask mode while any other Detect value
             // checks allocate mode.
             rdbMask1Unable.Checked = !rdbMask1Enable.Checked;
             rdbMask1ModeMask.Checked = (_maskingSetting[0].Detect == 0) ? true : false;
             rdbMask1ModeAllocate.Checked = !rdbMask1ModeMask.Checked;
+            // マスキング2～4
+            TextBox[] txtMaskName = { txtMask2Name, txtMask3Name, txtMask4Name };
+            RadioButton[,] rdbMask = { { rdbMask2Enable, rdbMask2Unable, rdbMask2ModeMask, rdbMask2ModeAllocate },
+                                       { rdbMask3Enable, rdbMask3Unable, rdbMask3ModeMask, rdbMask3ModeAllocate },
+                                       { rdbMask4Enable, rdbMask4Unable, rdbMask4ModeMask, rdbMask4ModeAllocate } };
+            for (int i = 1; i < _maskingSetting.Length; i++)
+            {
+                txtMaskName[i - 1].Text = _maskingSetting[i].Name;
+                rdbMask[i - 1, 0].Checked = (_maskingSetting[i].Enable == 1);
+                rdbMask[i - 1, 1].Checked = !rdbMask[i - 1, 0].Checked;
+                rdbMask[i - 1, 2].Checked = (_maskingSetting[i].Detect == 0);
+                rdbMask[i - 1, 3].Checked = !rdbMask[i - 1, 2].Checked;
+            }
             // Rebuilds the combo list for the current tab's Detect value and selects its first
             // entry.
             AddCmbAllocateAlarmList();
@@ -362,6 +372,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             // leaving tab's cells are already saved when the new tab's working cells are handed to
             // the map.
             _map.MaskedArray = _tmpMaskingSetting[tabControl2.SelectedIndex].Cell;
+            // The alarm list and legend follow the new tab's Detect value.
+            AddCmbAllocateAlarmList();
+            SetLabelColor();
             this.lblView.Invalidate();
         }
         /// <summary>
@@ -385,7 +398,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (!rdb.Checked)
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
@@ -402,6 +415,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             AddCmbAllocateAlarmList();
             SetLabelColor();
+            CheckMaskMode(rdb);
         }
         /// <summary>
         /// 指定方法の「配置別警報」をクリック
@@ -413,7 +427,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (!rdb.Checked)
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
@@ -429,6 +443,27 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             AddCmbAllocateAlarmList();
             SetLabelColor();
+            CheckMaskMode(rdb);
+        }
+        /// <summary>
+        /// The mode buttons do not check themselves (AutoCheck off): checks the clicked one and
+        /// clears the other mode button beside it.
+        /// </summary>
+        private void CheckMaskMode(RadioButton rdb)
+        {
+            rdb.Checked = true;
+            foreach (Control c in rdb.Parent.Controls)
+            {
+                if (c != rdb && c is RadioButton) ((RadioButton)c).Checked = false;
+            }
+        }
+        /// <summary>
+        /// Index of the masking tab, and of its _tmpMaskingSetting entry, that holds the control.
+        /// </summary>
+        private int MaskIndexOf(Control c)
+        {
+            while (c.Parent != tabControl2) c = c.Parent;
+            return tabControl2.TabPages.IndexOf((System.Windows.Forms.TabPage)c);
         }
         /// <summary>
         /// 配置別警報リストの設定
@@ -444,16 +479,16 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // Detect 0 offers mask and delete; any other Detect value gets the four alarm
                 // entries plus delete. Index 0 is selected afterwards, so the first entry is
                 // always active after a rebuild.
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_MASK);
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_DELETE);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE);
             }
             else
             {
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_B2);
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_B1);
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_A1);
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_A2);
-                cmbAllocateAlarm.Items.Add(RLS2020SSettingFormCustomRes.CMBLIST_MASK_DELETE);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_B2);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_B1);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_A1);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_A2);
+                cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE);
             }
             cmbAllocateAlarm.EndUpdate();
             cmbAllocateAlarm.SelectedIndex = 0;
@@ -467,27 +502,27 @@ namespace Alvaro.Detector.Laser.RLS2020
         private byte GetMaskingFlag()
         {
             byte maskingFlag = 15;
-            if (cmbAllocateAlarm.Text.CompareTo(RLS2020SSettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
+            if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
             {
                 maskingFlag = 15;
             }
-            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020SSettingFormCustomRes.CMBLIST_MASK_MASK) == 0)
+            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK) == 0)
             {
                 maskingFlag = 14;
             }
-            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020SSettingFormCustomRes.CMBLIST_MASK_A1) == 0)
+            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_A1) == 0)
             {
                 maskingFlag = 1;
             }
-            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020SSettingFormCustomRes.CMBLIST_MASK_A2) == 0)
+            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_A2) == 0)
             {
                 maskingFlag = 0;
             }
-            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020SSettingFormCustomRes.CMBLIST_MASK_B1) == 0)
+            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_B1) == 0)
             {
                 maskingFlag = 2;
             }
-            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020SSettingFormCustomRes.CMBLIST_MASK_B2) == 0)
+            else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_B2) == 0)
             {
                 maskingFlag = 3;
             }
@@ -517,25 +552,25 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// </summary>
         private void txtMaskName_TextChanged(object sender, System.EventArgs e)
         {
-            // Name edits go to the working copy of whichever tab is selected.
+            // Name edits go to the working copy of the tab that holds the box.
             TextBox txt = (TextBox)sender;
-            _tmpMaskingSetting[tabControl2.SelectedIndex].Name = txt.Text;
+            _tmpMaskingSetting[MaskIndexOf(txt)].Name = txt.Text;
         }
         /// <summary>
         /// マスキング「有効」チェック状態
         /// </summary>
         private void rdbMaskEnable_CheckedChanged(object sender, System.EventArgs e)
         {
-            // Enable is written into the current tab's working copy, and the view is repainted
+            // Enable is written into the working copy of the button's tab, and the view is repainted
             // because painting reads it for MaskedEnable.
             RadioButton rdb = (RadioButton)sender;
             if (rdb.Checked)
             {
-                _tmpMaskingSetting[tabControl2.SelectedIndex].Enable = 1;
+                _tmpMaskingSetting[MaskIndexOf(rdb)].Enable = 1;
             }
             else
             {
-                _tmpMaskingSetting[tabControl2.SelectedIndex].Enable = 0;
+                _tmpMaskingSetting[MaskIndexOf(rdb)].Enable = 0;
             }
 
             this.lblView.Invalidate();
@@ -550,11 +585,11 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (rdb.Checked)
             {
-                _tmpMaskingSetting[tabControl2.SelectedIndex].Enable = 0;
+                _tmpMaskingSetting[MaskIndexOf(rdb)].Enable = 0;
             }
             else
             {
-                _tmpMaskingSetting[tabControl2.SelectedIndex].Enable = 1;
+                _tmpMaskingSetting[MaskIndexOf(rdb)].Enable = 1;
             }
             this.lblView.Invalidate();
         }

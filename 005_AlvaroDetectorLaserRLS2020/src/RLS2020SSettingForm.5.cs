@@ -13,7 +13,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Utils.ExtensionMethods;
 using Alvaro.CustomControls;
 using Alvaro.Detector.Laser.RLS2020;
 using Alvaro.Utils.Lists;
@@ -105,10 +104,10 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void btnUpdateView1_Click(object sender, EventArgs e)
         {
             // 設定範囲更新ボタンを押す度に更新・停止のモードを切り替え
-            if (btnUpdateView1.Text.CompareTo(RLS2020SSettingFormCustomRes.BTN_START_AREA_UPDATE) == 0)
+            if (btnUpdateView1.Text.CompareTo(RLS2020ISettingFormCustomRes.BTN_START_AREA_UPDATE) == 0)
             {
                 // 更新モードに切り替え
-                btnUpdateView1.Text = RLS2020SSettingFormCustomRes.BTN_STOP_AREA_UPDATE;
+                btnUpdateView1.Text = RLS2020ISettingFormCustomRes.BTN_STOP_AREA_UPDATE;
 
                 //設定範囲更新
                 _timer.Add(TimerNo.UPDATE_SENSING, 1000, true);
@@ -116,7 +115,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             else
             {
                 // 停止モードに切り替え
-                btnUpdateView1.Text = RLS2020SSettingFormCustomRes.BTN_START_AREA_UPDATE;
+                btnUpdateView1.Text = RLS2020ISettingFormCustomRes.BTN_START_AREA_UPDATE;
                 // Removing the entry stops the 1000 ms updates that the start branch added.
                 _timer.Remove(TimerNo.UPDATE_SENSING);
             }
@@ -177,7 +176,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 // Any failure to start the help file, such as a missing path, shows the not-found
                 // message instead of throwing.
-                MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_NOTFOUND_HELP, Properties.Resources.TITLE_ERROR, MessageBoxButtons.OK);
+                MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_NOTFOUND_HELP, Properties.Resources.TITLE_ERROR, MessageBoxButtons.OK);
             }
         }
 
@@ -285,17 +284,17 @@ namespace Alvaro.Detector.Laser.RLS2020
         private void DetectTypeClick(object sender, EventArgs e)
         {
             // ToString("d") stores the mode's numeric enum value as text rather than its name.
-            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.NORMAL_MODE.ToString("d");
+            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL.ToString("d");
         }
 
         private void rdbHorizontal_Click(object sender, EventArgs e)
         {
-            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL_MODE.ToString("d");
+            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL.ToString("d");
         }
 
         private void rdbAuto_Click(object sender, EventArgs e)
         {
-            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO_MODE.ToString("d");
+            DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO.ToString("d");
         }
 
         #region マップ関連
@@ -334,7 +333,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // were.
             if (_tmpMaskingSetting[tabControl2.SelectedIndex].Detect == 0)
             {
-                this.lblColor1.Text = RLS2020SSettingFormCustomRes.CMBLIST_MASK_MASK;
+                this.lblColor1.Text = RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK;
                 this.lblColor1.ForeColor = Color.White;
                 this.lblColor1.FillColor = Color.Black;
                 this.lblColor2.Text = "";
@@ -368,7 +367,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // Cancel leaves every setting untouched; OK restores only this section's defaults:
             // installation state, detection target and detection type.
-            if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
@@ -387,7 +386,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // On OK, restores the size, sensitivity, vertical and detail detection defaults; the
             // masking and area sections are not touched.
-            if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
@@ -418,7 +417,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // On OK, restores the defaults for masking, installation-state checks, dirt detection
             // and DQ output.
-            if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }
@@ -449,7 +448,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // On OK, restores the area width, height and offset defaults; the map points are not
             // rebuilt here.
-            if (MessageBox.Show(RLS2020SSettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
+            if (MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_RESTORESETTINGS, Properties.Resources.TITLE_CONFIRM, MessageBoxButtons.OKCancel) != DialogResult.OK)
             {
                 return;
             }

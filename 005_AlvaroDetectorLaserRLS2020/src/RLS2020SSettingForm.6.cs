@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Alvaro.Detector.Laser.RLS2020.Common;
-using Utils;
 
 namespace Alvaro.Detector.Laser.RLS2020
 {
@@ -36,28 +34,6 @@ namespace Alvaro.Detector.Laser.RLS2020
             MASKAREA_SETTING    , // マスクエリア設定
             SAVE                , // 設定保存
         }
-
-        /// <summary>
-        /// タイマNo
-        /// </summary>
-        protected enum TimerNo : int
-        {
-            UPDATE_SENSING = 0  , // 障害物状態更新用
-        }
         #endregion
-    }
-
-    /// <summary>
-    /// for event RLS2020SSettingForm.SaveClicked
-    /// </summary>
-    public class SettingFormSaveClicked : EventArgs
-    {
-    }
-
-    /// <summary>
-    /// for event RLS2020SSettingForm.UpdateAreaData
-    /// </summary>
-    public class SettingFormUpdateArea : EventArgs
-    {
     }
 }

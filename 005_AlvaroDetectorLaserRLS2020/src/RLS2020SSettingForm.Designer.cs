@@ -1938,6 +1938,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// 
 			// rdbMask2ModeMask
 			// 
+			this.rdbMask2ModeMask.AutoCheck = false;
 			resources.ApplyResources(this.rdbMask2ModeMask, "rdbMask2ModeMask");
 			this.rdbMask2ModeMask.Name = "rdbMask2ModeMask";
 			this.rdbMask2ModeMask.TabStop = true;
@@ -1947,6 +1948,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// 
 			// rdbMask2ModeAllocate
 			// 
+			this.rdbMask2ModeAllocate.AutoCheck = false;
 			resources.ApplyResources(this.rdbMask2ModeAllocate, "rdbMask2ModeAllocate");
 			this.rdbMask2ModeAllocate.Name = "rdbMask2ModeAllocate";
 			this.rdbMask2ModeAllocate.TabStop = true;
@@ -2028,6 +2030,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// 
 			// rdbMask3ModeMask
 			// 
+			this.rdbMask3ModeMask.AutoCheck = false;
 			resources.ApplyResources(this.rdbMask3ModeMask, "rdbMask3ModeMask");
 			this.rdbMask3ModeMask.Name = "rdbMask3ModeMask";
 			this.rdbMask3ModeMask.TabStop = true;
@@ -2037,6 +2040,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// 
 			// rdbMask3ModeAllocate
 			// 
+			this.rdbMask3ModeAllocate.AutoCheck = false;
 			resources.ApplyResources(this.rdbMask3ModeAllocate, "rdbMask3ModeAllocate");
 			this.rdbMask3ModeAllocate.Name = "rdbMask3ModeAllocate";
 			this.rdbMask3ModeAllocate.TabStop = true;
@@ -2118,6 +2122,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// 
 			// rdbMask4ModeMask
 			// 
+			this.rdbMask4ModeMask.AutoCheck = false;
 			resources.ApplyResources(this.rdbMask4ModeMask, "rdbMask4ModeMask");
 			this.rdbMask4ModeMask.Name = "rdbMask4ModeMask";
 			this.rdbMask4ModeMask.TabStop = true;
@@ -2127,6 +2132,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 			// 
 			// rdbMask4ModeAllocate
 			// 
+			this.rdbMask4ModeAllocate.AutoCheck = false;
 			resources.ApplyResources(this.rdbMask4ModeAllocate, "rdbMask4ModeAllocate");
 			this.rdbMask4ModeAllocate.Name = "rdbMask4ModeAllocate";
 			this.rdbMask4ModeAllocate.TabStop = true;

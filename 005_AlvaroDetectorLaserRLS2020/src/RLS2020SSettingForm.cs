@@ -13,11 +13,8 @@ namespace Alvaro.Detector.Laser.RLS2020
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
-    using Alvaro.CommonLib;
-    using Alvaro.Map.Common;
     using Alvaro.Utils.TimerCtrl;
     using Alvaro.Utils.Lists;
-    using Alvaro.Utils.Xml;
     using Alvaro.Detector.Laser.Map;
 
     /// <summary>
@@ -26,20 +23,10 @@ namespace Alvaro.Detector.Laser.RLS2020
     public partial class RLS2020SSettingForm : Form
     {
         /// <summary>
-        /// 保存ボタンを押したときに発生するイベントのデリゲートです。
-        /// </summary>
-        public delegate void SaveClickedEventHandler();
-        /// <summary>
         /// 保存ボタンを押したときに発生するイベント
         /// </summary>
         public event SaveClickedEventHandler Save = null;
 
-        /// <summary>
-        /// 更新ボタンを押したときに発生するイベントのデリゲートです。
-        /// </summary>
-        /// <param name="isCustomChangeDetect">検知データにカスタム設定の値を反映するフラグ</param>
-        /// <param name="isCustomChangeMask">マスキングデータにカスタム設定の値を反映するフラグ</param>
-        public delegate void UpdateAreaEventHandler(bool isCustomChangeDetect, bool isCustomChangeMask);
         /// <summary>
         /// 更新ボタンを押したときに発生するイベント
         /// </summary>
@@ -449,7 +436,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                 }
                 else if (rdbHorizontal.Checked)
                 {
-                    return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZON).ToString("d");
+                    return ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL).ToString("d");
                 }
                 else if (rdbVertical.Checked)
                 {
@@ -489,7 +476,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                                 pnlFunctionVertical.Visible = pnlFunctionHorizontal.Visible = false;
                             }
                             break;
-                        // VERTICAL and HORIZON each show exactly one panel, whatever AutoFunction
+                        // VERTICAL and HORIZONTAL each show exactly one panel, whatever AutoFunction
                         // holds.
                         case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL:
                             rdbVertical.Checked = true;
@@ -497,7 +484,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                             pnlFunctionVertical.Visible = true;
                             pnlFunctionHorizontal.Visible = false;
                             break;
-                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZON:
+                        case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL:
                             rdbHorizontal.Checked = true;
                             rdbAuto.Checked = rdbVertical.Checked = false;
                             pnlFunctionVertical.Visible = false;
