@@ -271,7 +271,7 @@ namespace RLSManager
 
 		private void ClearLstDetector()
 		{
-			dgvDetectorList.DataSource = "";
+			dgvDetectorList.DataSource = null;
 		}
 
 		/// <summary>

@@ -64,10 +64,18 @@ namespace RLSManager
 				if (this.Layer == 0 || this._layer == this.Layer)
 				{
 					int num = (int)e.Key;
-					if (num == 0)
+					// The timer calls this on a worker thread; the drawing runs on the form's thread
+					// (on Mono, drawing from two threads at once crashes the process).
+					if (num == 0 && this.IsHandleCreated)
 					{
-						this.OnDrawingEvent(this, new LayerViewFormDrawingEvent(this._layer, this._step));
-						this.DrawImage();
+						this.BeginInvoke((MethodInvoker)delegate
+						{
+							if (this.OnDrawingEvent != null)
+							{
+								this.OnDrawingEvent(this, new LayerViewFormDrawingEvent(this._layer, this._step));
+							}
+							this.DrawImage();
+						});
 					}
 				}
 				// The timer re-arms even when drawing was skipped, so polling never stops.

@@ -10,9 +10,8 @@ using System;
 using System.Windows.Forms;
 using Alvaro.OriginalCtrl;
 using Alvaro.OriginalCtrl.Login;
-using Plugin;
+using Alvaro.RLSManager.Plugins;
 using Alvaro.Detector.Laser.Map;
-using Alvaro.Detector.Laser.Map.Properties;
 using Alvaro.Utils.IO;
 
 namespace RLSManager
