@@ -63,7 +63,7 @@ namespace RLSManager
 				ShowErrInputMessage();
 				return;
 			}
-			if (!CheckIPAddr(txtIPv4Addr.Text))
+			if (!InitRegForm.CheckIPAddr(txtIPv4Addr.Text))
 			{
 				txtIPv4Addr.Focus();
 				ShowErrInputMessage();
@@ -96,38 +96,6 @@ namespace RLSManager
 				}
 			}
 			return false;
-		}
-
-		/// <summary>
-		/// The same rules as InitRegForm: a valid address that is neither multicast nor a
-		/// broadcast or network address.
-		/// </summary>
-		private bool CheckIPAddr(string ip)
-		{
-			try
-			{
-				if (ip.Equals(""))
-				{
-					return false;
-				}
-				if (!Alvaro.Utils.InputCheck.CheckAddress.IsIPAddress(ip))
-				{
-					return false;
-				}
-				if (Alvaro.Utils.InputCheck.CheckAddress.IsMulticastAddr(System.Net.IPAddress.Parse(ip)))
-				{
-					return false;
-				}
-				if (Alvaro.Utils.InputCheck.CheckAddress.IsBroadcsatOrNetworkAddr(System.Net.IPAddress.Parse(ip)))
-				{
-					return false;
-				}
-			}
-			catch
-			{
-				return false;
-			}
-			return true;
 		}
 
 		private void ShowErrInputMessage()

@@ -150,7 +150,7 @@ namespace RLSManager
 				this.ShowErrInputMessage();
 				return false;
 			}
-			if (!this.CheckIPAddr(this.txtIPv4Addr.Text))
+			if (!CheckIPAddr(this.txtIPv4Addr.Text))
 			{
 				this.txtIPv4Addr.Focus();
 				this.ShowErrInputMessage();
@@ -164,7 +164,7 @@ namespace RLSManager
 		/// network addresses. Any exception, such as IPAddress.Parse throwing FormatException, also
 		/// counts as invalid.
 		/// </summary>
-		private bool CheckIPAddr(string ip)
+		internal static bool CheckIPAddr(string ip)
 		{
 			try
 			{

@@ -247,6 +247,19 @@ namespace RLSManager
 
 
         /// <summary>
+        /// Any failure to read the stored configuration falls back to built-in credentials
+        /// with the login screen shown, so the change dialog (and the login) can still open.
+        /// </summary>
+        internal static LoginConfiguration DefaultLoginConfiguration()
+        {
+            LoginConfiguration conf = new LoginConfiguration();
+            conf.Hide = false;
+            conf.UserID = "REDSCAN";
+            conf.Password = "<default-password>";
+            return conf;
+        }
+
+        /// <summary>
         /// Changes the login credentials directly in the registry, independent of Config and of how
         /// this dialog is closed.
         /// </summary>
@@ -260,12 +273,7 @@ namespace RLSManager
             }
             catch 
             {
-                // Any failure to read the stored configuration falls back to built-in credentials
-                // with the login screen shown, so the change dialog can still open.
-                conf = new LoginConfiguration();
-                conf.Hide = false;
-                conf.UserID = "REDSCAN";
-                conf.Password = "<default-password>";
+                conf = DefaultLoginConfiguration();
             }
 
             using (ChgAuthForm form = new ChgAuthForm(conf))

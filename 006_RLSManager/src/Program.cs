@@ -92,11 +92,7 @@ namespace RLSManager
             }
             catch
             {
-                // The same fallback as OptionForm.btnChangeAuth_Click.
-                conf = new LoginConfiguration();
-                conf.Hide = false;
-                conf.UserID = "REDSCAN";
-                conf.Password = "<default-password>";
+                conf = OptionForm.DefaultLoginConfiguration();
             }
 
             using (LoginForm form = new LoginForm(conf))

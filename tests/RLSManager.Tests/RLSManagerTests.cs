@@ -193,10 +193,11 @@ public class RLSManagerTests : IDisposable
     {
         int refused = 0;
         bool ok = false;
+        LoginConfiguration fallback = OptionForm.DefaultLoginConfiguration();
         Drive(() => ok = Program.Login(),
-            On<LoginForm>(f => { Fill(f, "txtUserID", "REDSCAN", "txtPassword", "wrong"); Click(f, "btnOK"); }),
+            On<LoginForm>(f => { Fill(f, "txtUserID", fallback.UserID, "txtPassword", "wrong"); Click(f, "btnOK"); }),
             new Step { Match = f => f.GetType().Name == "MessageBoxForm", Act = f => { refused++; f.Close(); } },
-            On<LoginForm>(f => { Fill(f, "txtUserID", "REDSCAN", "txtPassword", "<default-password>"); Click(f, "btnOK"); }));
+            On<LoginForm>(f => { Fill(f, "txtUserID", fallback.UserID, "txtPassword", fallback.Password); Click(f, "btnOK"); }));
         Assert.True(ok);
         Assert.Equal(1, refused);
 
