@@ -34,7 +34,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                         } else {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                         }
-                    } else if (this.AutoFunction == 1) {     // AUTO with the horizontal function (was a DetectType test that never held, with inverted results)
+                    } else if (this.AutoFunction == 1) {     // AUTO with the horizontal function
                         if (this.chkAreaAutoRefreshHDT.Checked) {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
                         } else {
@@ -136,7 +136,6 @@ namespace Alvaro.Detector.Laser.RLS2020
             get {
                 //無効(有効(強化時のみ)の場合)
                 if (this.rdbEnvResistDisable.Checked) {
-                    // compares the situation (the first commit compared DetectType, an alert mode)
                     if (this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.SITUATIONS_ELEVATED).ToString("d") ||
                         this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.STRAIGHT_ROAD).ToString("d") ||
                         this.StateSettingSituation == ((int)SEARCHUSR_NAMES.SETTING_SITUATION.RECOMMENDED).ToString("d")) {

@@ -10,7 +10,6 @@ namespace Alvaro.Detector.Laser.RLS2020
         public RLS2020SSettingForm(Alvaro.Utils.Lists.ListTable conf) : this()
         {
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.STATE_SETTING_SITUATION, conf.GetValue(SEARCHUSR_NAMES.STATE_SETTING_SITUATION));//設置環境
-            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_BAD_ENV, conf.GetValue(SEARCHUSR_NAMES.SEARCH_BAD_ENV));//劣悪な環境下での対策 (shown and saved, so taken from conf too)
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_TYPE,conf.GetValue(SEARCHUSR_NAMES.DETECT_TYPE));
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MIN, conf.GetValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MIN));//最小検出物体サイズ
             _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MAX, conf.GetValue(SEARCHUSR_NAMES.DETECT_MOB_SIZE_MAX));//最大検出物体サイズ

@@ -12,15 +12,5 @@ namespace RLSManager
             base()
         {
         }
-
-        public InfoGroupsExistSameGroupException(String msg) :
-            base(msg)
-        {
-        }
-
-        public InfoGroupsExistSameGroupException(String msg, System.Exception inner) :
-            base(msg, inner)
-        {
-        }
     }
 }

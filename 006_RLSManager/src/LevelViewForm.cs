@@ -70,10 +70,7 @@ namespace RLSManager
 					{
 						this.BeginInvoke((MethodInvoker)delegate
 						{
-							if (this.OnDrawingEvent != null)
-							{
-								this.OnDrawingEvent(this, new LayerViewFormDrawingEvent(this._layer, this._step));
-							}
+							this.OnDrawingEvent(this, new LayerViewFormDrawingEvent(this._layer, this._step));
 							this.DrawImage();
 						});
 					}

@@ -10,13 +10,7 @@ namespace System.Windows.Forms
     /// </summary>
     public abstract class RibbonItem : Component
     {
-        private string _text;
-
-        public string Text
-        {
-            get { return _text; }
-            set { _text = value; Redraw(); }
-        }
+        public string Text { get; set; }
 
         internal RibbonPanel Owner { get; set; }
 
@@ -29,7 +23,7 @@ namespace System.Windows.Forms
 
         internal abstract int MeasureWidth(Font font);
 
-        internal abstract void Paint(Graphics g, Font font, Color foreColor, bool hot);
+        internal abstract void Paint(Graphics g, Font font, Color foreColor);
 
         /// <summary>
         /// Rectangle that shows the image centred in the box, shrunk (not enlarged) to fit.
@@ -53,7 +47,7 @@ namespace System.Windows.Forms
             return TextRenderer.MeasureText(Text ?? "", font).Width + 6;
         }
 
-        internal override void Paint(Graphics g, Font font, Color foreColor, bool hot)
+        internal override void Paint(Graphics g, Font font, Color foreColor)
         {
             TextRenderer.DrawText(g, Text ?? "", font, Bounds, foreColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
@@ -61,32 +55,20 @@ namespace System.Windows.Forms
     }
 
     /// <summary>
-    /// A large button: image on top, text below; highlighted while checked or under the mouse.
+    /// A large button: image on top, text below; highlighted while checked.
     /// </summary>
     public class RibbonButton : RibbonItem
     {
         private const int ImageSide = 32;
 
-        private Image _image;
-        private Image _smallImage;
         private bool _checked;
-        private Size _maximumSize;
-        private Size _minimumSize;
 
         public event EventHandler Click;
 
-        public Image Image
-        {
-            get { return _image; }
-            set { _image = value; Redraw(); }
-        }
+        public Image Image { get; set; }
 
         /// <summary>Image used when Image is not set.</summary>
-        public Image SmallImage
-        {
-            get { return _smallImage; }
-            set { _smallImage = value; Redraw(); }
-        }
+        public Image SmallImage { get; set; }
 
         public bool Checked
         {
@@ -95,18 +77,10 @@ namespace System.Windows.Forms
         }
 
         /// <summary>Largest size; a 0 width or height means no limit.</summary>
-        public Size MaximumSize
-        {
-            get { return _maximumSize; }
-            set { _maximumSize = value; Redraw(); }
-        }
+        public Size MaximumSize { get; set; }
 
         /// <summary>Smallest size; a 0 width or height means no limit.</summary>
-        public Size MinimumSize
-        {
-            get { return _minimumSize; }
-            set { _minimumSize = value; Redraw(); }
-        }
+        public Size MinimumSize { get; set; }
 
         /// <summary>
         /// Raises Click, as a mouse click on the button does.
@@ -124,30 +98,30 @@ namespace System.Windows.Forms
         internal override int MeasureWidth(Font font)
         {
             int w = Math.Max(TextRenderer.MeasureText(Text ?? "", font).Width, ImageSide) + 8;
-            if (_minimumSize.Width > 0)
+            if (MinimumSize.Width > 0)
             {
-                w = Math.Max(w, _minimumSize.Width);
+                w = Math.Max(w, MinimumSize.Width);
             }
-            if (_maximumSize.Width > 0)
+            if (MaximumSize.Width > 0)
             {
-                w = Math.Min(w, _maximumSize.Width);
+                w = Math.Min(w, MaximumSize.Width);
             }
             return w;
         }
 
-        internal override void Paint(Graphics g, Font font, Color foreColor, bool hot)
+        internal override void Paint(Graphics g, Font font, Color foreColor)
         {
             Rectangle r = Bounds;
-            if (_checked || hot)
+            if (_checked)
             {
-                using (SolidBrush back = new SolidBrush(_checked ? Ribbon.CheckedBack : Ribbon.HotBack))
+                using (SolidBrush back = new SolidBrush(Ribbon.CheckedBack))
                 using (Pen line = new Pen(Ribbon.CheckedLine))
                 {
                     g.FillRectangle(back, r);
                     g.DrawRectangle(line, r.X, r.Y, r.Width - 1, r.Height - 1);
                 }
             }
-            Image image = _image ?? _smallImage;
+            Image image = Image ?? SmallImage;
             Rectangle textBox = Rectangle.Inflate(r, -2, -2);
             if (image != null)
             {

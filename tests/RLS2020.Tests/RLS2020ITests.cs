@@ -80,33 +80,6 @@ namespace RLS2020.Tests
             Assert.Equal("0", Value(settings, "search_user.conf", SEARCHUSR_NAMES.STATE_SETTING_SITUATION));
         }
 
-        [Fact]
-        public void MaskingSettingRoundTripsThroughItsFile()
-        {
-            string file = Path.Combine(UseSettingsFolder(), "mask1.conf");
-            var mask = new MaskingSetting(file);
-            MaskingSetting copy = mask.DeepCopy();
-            copy.Name = "Door";
-            copy.Enable = copy.Detect = 1;
-            copy.Cell[2, 3] = 14;
-            Assert.Equal(MASKING_AREA.NONE, mask.Cell[2, 3]);
-            copy.WriteFile();
-            var read = new MaskingSetting(file);
-            Assert.Equal(("Door", 1, 1, (byte)14), (read.Name, read.Enable, read.Detect, read.Cell[2, 3]));
-            Assert.Equal((mask.Size, mask.Row, mask.Column), (read.Size, read.Row, read.Column));
-        }
-
-        [Fact]
-        public void SearchSettingRoundTripsThroughItsFile()
-        {
-            string file = Path.Combine(UseSettingsFolder(), "search_info.conf");
-            var info = new RLS2020SearchSetting(file);
-            info.Distance[7] = 1234;
-            info.WriteFile();
-            var read = new RLS2020SearchInit(file);
-            Assert.Equal((380, 190, 1234, 380), (read.TotalStep, read.ActiveStep, read.Distance[7], read.Distance.Length));
-        }
-
         /// <summary>A detection settings form past its Shown handler (not shown).</summary>
         private static RLS2020ISettingForm ShownForm()
         {

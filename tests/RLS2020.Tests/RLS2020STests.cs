@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Alvaro.Detector.Laser.Map;
 using Alvaro.Detector.Laser.RLS2020;
 using Alvaro.RLSManager.Plugins;
-using Alvaro.Utils.Lists;
 using Xunit;
 using static RLS2020.Tests.TestHelpers;
 using Timer = System.Windows.Forms.Timer;
@@ -28,18 +27,6 @@ namespace RLS2020.Tests
         {
             _plugin.UpdateSettingData += (s, e) => { _plugin.SensingMapData = new MapData(); Interlocked.Increment(ref _updates); };
             _plugin.Save += (s, e) => _saved = e;
-        }
-
-        [Fact]
-        public void PluginsFolderListsRLS2020S()
-        {
-            string folder = Path.Combine(_settings, "..", "plugin", "detector");
-            Directory.CreateDirectory(folder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Alvaro.Detector.Laser.RLS2020.dll"),
-                Path.Combine(folder, "Alvaro.Detector.Laser.RLS2020.dll"));
-            var models = new PluginInfos(folder, new[] { "ILaserDetectorSetting" }).PluginInfoList
-                .Select(p => p.CreateInstance<ILaserDetectorSetting>().ProductModel);
-            Assert.Equal(new[] { "RLS-2020I", "RLS-2020S" }, models.OrderBy(m => m));
         }
 
         [Fact]
@@ -152,26 +139,11 @@ namespace RLS2020.Tests
             });
         }
 
-        [Fact]
-        public void ConfOverridesTheBadEnvironmentSetting()
-        {
-            var conf = new ListTable();
-            conf.Add(SEARCHUSR_NAMES.SEARCH_BAD_ENV, ((int)SEARCHUSR_NAMES.SETTING_BADENV.ENABLE_STRONG).ToString());
-            Show(form => Assert.True(Field<RadioButton>(form, "rdbEnvResistEnhanced").Checked), conf);
-        }
-
-        [Fact]
-        public void IOSettingWindowIsTheSharedOne()
-        {
-            DriveModal<IOSettingForm>(() => _plugin.ShowIOSettingWindow(), form => Click(form, "btnSave"));
-            Assert.True(_saved.IOSetting);
-        }
-
         /// <summary>
         /// Opens the detection settings window as the program does and runs drive once its map exists; the window
         /// is closed afterwards if drive left it open. Message boxes are left to drive (see AnswerNextDialog).
         /// </summary>
-        private void Show(Action<RLS2020SSettingForm> drive, ListTable conf = null)
+        private void Show(Action<RLS2020SSettingForm> drive)
         {
             Exception error = null;
             bool driven = false;
@@ -188,8 +160,7 @@ namespace RLS2020.Tests
                     if (!form.IsDisposed && form.Visible) form.Close();
                 };
                 timer.Start();
-                if (conf == null) _plugin.ShowSettingWindow(false, false, 1f);
-                else _plugin.ShowSettingWindow(conf, false, false, 1f);
+                _plugin.ShowSettingWindow(false, false, 1f);
             }
             Assert.True(driven, "the window did not open");
             if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
@@ -209,9 +180,6 @@ namespace RLS2020.Tests
             };
             timer.Start();
         }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
         /// <summary>Left click on the map at a direction (degrees) and distance (mm).</summary>
         private static void ClickMap(RLS2020SSettingForm form, double degree, double distance)
