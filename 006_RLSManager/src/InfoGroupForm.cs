@@ -109,7 +109,8 @@ namespace RLSManager
 			return false;
 		}
 		/// <summary>
-		/// A fresh DataSource forces the list box to reread the list after an add or delete.
+		/// A fresh DataSource forces the list box to reread the list after an add or delete; the
+		/// fresh BindingContext set in clearLstGroup starts it at the first item.
 		/// </summary>
 		private void showLstGroup()
 		{
@@ -123,6 +124,7 @@ namespace RLSManager
 			lstGroup.DataSource = null;
 			lstGroup.DisplayMember = "";
 			lstGroup.Items.Clear();
+			lstGroup.BindingContext = new BindingContext();
 		}
 		/// <summary>
 		/// Hands subscribers the same list reference the dialog edited.

@@ -132,6 +132,9 @@ namespace RLSManager
 			ShowLstDetector();
 		}
 
+		/// <summary>
+		/// Also runs on SelectedIndexChanged: Mono raises no TextChanged when an item is picked.
+		/// </summary>
 		private void cmbGroup_TextChanged(object sender, EventArgs e)
 		{
 			ShowLstDetector();
@@ -225,13 +228,15 @@ namespace RLSManager
 		}
 		/// <summary>
 		/// DataSource must be cleared before Items.Clear, which WinForms rejects while a source is
-		/// bound.
+		/// bound. A fresh BindingContext starts the next binding at the first item, so a shortened
+		/// list is never shown from a position past its end.
 		/// </summary>
 		private void ClearCmbGroup()
 		{
 			cmbGroup.DisplayMember = "";
 			cmbGroup.DataSource = null;
 			cmbGroup.Items.Clear();
+			cmbGroup.BindingContext = new BindingContext();
 		}
 		/// <summary>
 		/// With no selection the first group is shown without renamed headers; a selected group
@@ -269,9 +274,13 @@ namespace RLSManager
 			}
 		}
 
+		/// <summary>
+		/// The fresh BindingContext starts the next binding at the first row (see ClearCmbGroup).
+		/// </summary>
 		private void ClearLstDetector()
 		{
 			dgvDetectorList.DataSource = null;
+			dgvDetectorList.BindingContext = new BindingContext();
 		}
 
 		/// <summary>
@@ -334,6 +343,7 @@ namespace RLSManager
 			cmbGroup.FormattingEnabled = true;
 			cmbGroup.Name = "cmbGroup";
 			cmbGroup.TextChanged += cmbGroup_TextChanged;
+			cmbGroup.SelectedIndexChanged += cmbGroup_TextChanged;
 			resources.ApplyResources(btnGroupEdit, "btnGroupEdit");
 			btnGroupEdit.Name = "btnGroupEdit";
 			btnGroupEdit.UseVisualStyleBackColor = true;

@@ -33,6 +33,8 @@ namespace RLSManager
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuView = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuLevelView = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuUpReverse = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLeftReverse = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuVersion = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -90,7 +92,9 @@ namespace RLSManager
             // mnuView
             // 
             this.mnuView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuLevelView});
+            this.mnuLevelView,
+            this.mnuUpReverse,
+            this.mnuLeftReverse});
             this.mnuView.Name = "mnuView";
             resources.ApplyResources(this.mnuView, "mnuView");
             // 
@@ -99,6 +103,20 @@ namespace RLSManager
             this.mnuLevelView.Name = "mnuLevelView";
             resources.ApplyResources(this.mnuLevelView, "mnuLevelView");
             this.mnuLevelView.Click += new System.EventHandler(this.mnuLevelView_Click);
+            // 
+            // mnuUpReverse
+            // 
+            this.mnuUpReverse.CheckOnClick = true;
+            this.mnuUpReverse.Name = "mnuUpReverse";
+            resources.ApplyResources(this.mnuUpReverse, "mnuUpReverse");
+            this.mnuUpReverse.Click += new System.EventHandler(this.mnuUpReverse_Click);
+            // 
+            // mnuLeftReverse
+            // 
+            this.mnuLeftReverse.CheckOnClick = true;
+            this.mnuLeftReverse.Name = "mnuLeftReverse";
+            resources.ApplyResources(this.mnuLeftReverse, "mnuLeftReverse");
+            this.mnuLeftReverse.Click += new System.EventHandler(this.mnuLeftReverse_Click);
             // 
             // mnuHelp
             // 
@@ -138,6 +156,8 @@ namespace RLSManager
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
         private System.Windows.Forms.ToolStripMenuItem mnuView;
         private System.Windows.Forms.ToolStripMenuItem mnuLevelView;
+        private System.Windows.Forms.ToolStripMenuItem mnuUpReverse;
+        private System.Windows.Forms.ToolStripMenuItem mnuLeftReverse;
         private System.Windows.Forms.ToolStripMenuItem mnuHelp;
         private System.Windows.Forms.ToolStripMenuItem mnuVersion;
     }

@@ -1,6 +1,8 @@
 /*
  * The main window: a menu that opens the program's windows and the setting windows of each
- * loaded setting plug-in. The view flags are saved to formConfig.xml when the window closes.
+ * loaded setting plug-in. The View menu's check items set the flip flags (UpReverse, LeftReverse)
+ * that the detection setting windows get; the view flags are saved to formConfig.xml when the window
+ * closes.
  */
 using System;
 using System.Collections.Generic;
@@ -30,6 +32,8 @@ namespace RLSManager
             _option = option;
             _formConfig = formConfig;
             _mapData = new MapData();
+            mnuUpReverse.Checked = _formConfig.UpReverse;
+            mnuLeftReverse.Checked = _formConfig.LeftReverse;
 
             // One submenu per plug-in model, with its two setting windows.
             foreach (ILaserDetectorSetting setting in settings)
@@ -95,6 +99,16 @@ namespace RLSManager
         /// </summary>
         private void LevelView_Drawing(object sender, LayerViewFormDrawingEvent e)
         {
+        }
+
+        private void mnuUpReverse_Click(object sender, EventArgs e)
+        {
+            _formConfig.UpReverse = mnuUpReverse.Checked;
+        }
+
+        private void mnuLeftReverse_Click(object sender, EventArgs e)
+        {
+            _formConfig.LeftReverse = mnuLeftReverse.Checked;
         }
 
         private void mnuVersion_Click(object sender, EventArgs e)

@@ -95,13 +95,14 @@ public class RLSManagerTests : IDisposable
     /// <summary>
     /// Runs action, which opens modal windows, and hands the newest open modal window to each
     /// step in turn (a window that does not match the step is waited for). A window still open
-    /// 1 s after the steps are used up, or 10 s without a match, is closed, and the test fails when
-    /// a step found no window.
+    /// 1 s after the steps are used up, or 10 s without a match, is closed, and the test fails with
+    /// the first exception a step threw, or when a step found no window.
     /// </summary>
     static void Drive(Action action, params Step[] steps)
     {
         int next = 0, ticks = 0;
         Form seen = null;
+        Exception error = null;
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
@@ -118,7 +119,11 @@ public class RLSManagerTests : IDisposable
                 Step step = steps[next++];
                 ticks = 0;
                 seen = null;
-                top.BeginInvoke((Action)(() => step.Act(top)));
+                top.BeginInvoke((Action)(() =>
+                {
+                    try { step.Act(top); }
+                    catch (Exception ex) { error = error ?? ex; }
+                }));
             }
             else if (ticks > 200 || (next == steps.Length && ticks > 20))
             {
@@ -128,6 +133,7 @@ public class RLSManagerTests : IDisposable
         timer.Start();
         try { action(); }
         finally { timer.Dispose(); }
+        if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
         Assert.Equal(steps.Length, next);
     }
 
@@ -175,17 +181,6 @@ public class RLSManagerTests : IDisposable
         return g;
     }
 
-    // ---- 002 -------------------------------------------------------------------------------
-
-    [Fact]
-    public void PluginInfosFindsTheSettingPluginInTheProgramsPluginFolder()
-    {
-        var infos = new PluginInfos(PluginFolder, new[] { "ILaserDetectorSetting" });
-        PluginInfo rls2020i = infos.PluginInfoList.Single(p => p.ClsName == "Alvaro.Detector.Laser.RLS2020.RLS2020I");
-        Assert.Equal("RLS-2020I", rls2020i.CreateInstance<ILaserDetectorSetting>().ProductModel);
-        Assert.Equal(0, new PluginInfos(Path.Combine(_dir, "none"), new[] { "ILaserDetectorSetting" }).Count);
-    }
-
     // ---- 006 job 1: the start --------------------------------------------------------------
 
     [Fact]
@@ -201,13 +196,13 @@ public class RLSManagerTests : IDisposable
         Assert.True(ok);
         Assert.Equal(1, refused);
 
-        Assert.Contains("RLS-2020I", Program.LoadSettingPlugins(PluginFolder).Select(p => p.ProductModel));
+        Assert.Equal(new[] { "RLS-2020I", "RLS-2020S" }, Program.LoadSettingPlugins(PluginFolder).Select(p => p.ProductModel).OrderBy(m => m));
     }
 
     // ---- job 2: the main window ------------------------------------------------------------
 
     [Fact]
-    public void MainWindowOpensThePluginsDetectionSettingsWithItsMapDataAndSavesFormConfigOnExit()
+    public void MainWindowOpensThePluginsDetectionSettingsWithItsMapDataAndSavesTheViewFlipOnExit()
     {
         // The plug-in reads its setting files from settings/ in the working folder, as beside the exe.
         Directory.CreateDirectory("settings");
@@ -221,8 +216,11 @@ public class RLSManagerTests : IDisposable
         Drive(() => model.DropDownItems[0].PerformClick(), On<Form>(f => f.Close()));
         Assert.NotNull(rls2020i.SensingMapData);
 
+        Menu(main, "mnuUpReverse");
         main.Close();
-        Assert.True(File.Exists(Program.PathForm));
+        var saved = new RLSManagerFormConfiguration();
+        saved.ReadConfiguration(Program.PathForm);
+        Assert.True(saved.UpReverse && !saved.LeftReverse);
     }
 
     // ---- job 3: InitRegForm ----------------------------------------------------------------
@@ -250,26 +248,53 @@ public class RLSManagerTests : IDisposable
     // ---- job 4: InfoGroupsForm + InfoGroupForm + InfoDetectorForm, export and import -------
 
     [Fact]
-    public void ConnectionSettingsAddAGroupAndADetectorThatAreInConfInfoAfterwards()
+    public void ConnectionSettingsDeleteTheBottomRowAndGroupPickAGroupAddAGroupAndADetectorAllInConfInfoAfterwards()
     {
         var groups = new InfoGroups(_groups);
         groups.ModelList.Add("RLS-2020I");
-        groups.AddGroup(GroupWith("Group 1", "Gate"));
+        groups.AddGroup(GroupWith("Group 1", "Gate", "Post"));
+        groups.AddGroup(GroupWith("Yard", "Fence"));
         RLSManagerForm main = MainWindow(groups, new List<ILaserDetectorSetting>());
+        Func<Form, string> grid = f => string.Join(",", C<DataGridView>(f, "dgvDetectorList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
 
         Drive(() => Menu(main, "mnuConnectionSettings"),
-            On<InfoGroupsForm>(f => Click(f, "btnGroupEdit")),
-            On<InfoGroupForm>(f => { Fill(f, "txtGroup", "Yard"); Click(f, "btnAdd"); Click(f, "btnClose"); }),
+            On<InfoGroupsForm>(f =>
+            {
+                DataGridView dgv = C<DataGridView>(f, "dgvDetectorList");
+                dgv.CurrentCell = dgv.Rows[1].Cells[0];
+                Click(f, "btnDetectorDel");
+            }),
+            MessageBoxAnswer(DialogResult.OK),
+            On<InfoGroupsForm>(f =>
+            {
+                Assert.Equal("Gate", grid(f));
+                // Picked as a user does: the drop-down's selection only.
+                C<ComboBox>(f, "cmbGroup").SelectedIndex = 1;
+                Assert.Equal("Fence", grid(f));
+                Click(f, "btnGroupEdit");
+            }),
+            On<InfoGroupForm>(f => { C<ListBox>(f, "lstGroup").SelectedIndex = 1; Click(f, "btnDel"); }),
+            MessageBoxAnswer(DialogResult.OK),
+            On<InfoGroupForm>(f =>
+            {
+                Assert.Equal(1, C<ListBox>(f, "lstGroup").Items.Count);
+                Click(f, "btnClose");
+            }),
+            On<InfoGroupsForm>(f => { Assert.Equal("Gate", grid(f)); Click(f, "btnGroupEdit"); }),
+            On<InfoGroupForm>(f => { Fill(f, "txtGroup", "Pond"); Click(f, "btnAdd"); Click(f, "btnClose"); }),
             On<InfoGroupsForm>(f => { C<ComboBox>(f, "cmbGroup").SelectedIndex = 1; Click(f, "btnDetectorAdd"); }),
             On<InfoDetectorForm>(f =>
             {
-                Fill(f, "txtName", "Fence", "txtIPv4Addr", "10.0.0.5", "txtUserID", "user", "txtPassword", "pw");
+                Fill(f, "txtName", "Pipe", "txtIPv4Addr", "10.0.0.5", "txtUserID", "user", "txtPassword", "pw");
                 C<NumericUpDown>(f, "nudUDPCommPort").Value = 50000;
                 Click(f, "btnOK");
             }),
             On<InfoGroupsForm>(f => Click(f, "btnClose")));
 
-        InfoDetector d = new InfoGroups(_groups).PickupGrRegInfoByName("Yard").PickupDetInfoByName("Fence");
+        var saved = new InfoGroups(_groups);
+        Assert.Equal(new[] { "Group 1", "Pond" }, saved.GroupList.Select(g => g.GroupName).OrderBy(n => n));
+        Assert.Equal("Gate", saved.PickupGrRegInfoByName("Group 1").DetectorList.Single().DetectorName);
+        InfoDetector d = saved.PickupGrRegInfoByName("Pond").PickupDetInfoByName("Pipe");
         Assert.Equal("RLS-2020I", d.Model);
         Assert.Equal(50000, d.UDPCommPort);
         Assert.Equal("pw", d.Password);
