@@ -68,10 +68,9 @@ namespace Alvaro.RLSManager.Plugins
 
                 foreach (string path in dllPaths)
                 {
-                    Assembly targetAsm = Assembly.LoadFrom(path);
-
                     try
                     {
+                        Assembly targetAsm = Assembly.LoadFrom(path);
                         Type[] asmType = targetAsm.GetTypes();
                         foreach (Type t in asmType)
                         {
@@ -90,7 +89,7 @@ namespace Alvaro.RLSManager.Plugins
                     }
                     catch
                     {
-                        // ignore the dlls don't have types, or the types can't ImportClass
+                        // ignore the dlls that can't be loaded, don't have types, or the types can't ImportClass
                         continue;
                     }
                 }

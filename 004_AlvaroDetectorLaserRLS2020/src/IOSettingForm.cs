@@ -638,6 +638,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
       ShowSettingFiles();
     }
     private void btnCancel_Click(object sender, System.EventArgs e) {
+      OnCancel(new IOSettingFormCancelClicked());
       Close();
     }
     private void btnSave_Click(object sender, System.EventArgs e) {

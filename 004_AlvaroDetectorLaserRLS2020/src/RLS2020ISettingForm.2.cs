@@ -362,7 +362,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             get
             {
-                return ((int)((double)this.nudDetectMobSizeMax.Value * 1000)).ToString();
+                return ((int)(this.nudDetectMobSizeMax.Value * 1000)).ToString();
             }
             set
             {
@@ -471,7 +471,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             get
             {
-                return ((int)((double)this.nudDetectVLine.Value * 1000)).ToString();
+                return ((int)(this.nudDetectVLine.Value * 1000)).ToString();
             }
             set
             {
@@ -583,7 +583,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             get
             {
-                return ((int)((double)this.nudSearchVHeightLimit.Value * 1000)).ToString();
+                return ((int)(this.nudSearchVHeightLimit.Value * 1000)).ToString();
             }
             set
             {
@@ -648,7 +648,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             get
             {
-                return ((int)((double)this.nudSearchHRadiusLimit.Value * 1000)).ToString();
+                return ((int)(this.nudSearchHRadiusLimit.Value * 1000)).ToString();
             }
             set
             {

@@ -380,7 +380,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
             _map = new LaserDetectorConfigurationMap(_mapConfig);
             _map.MaskedArray = _tmpMaskingSetting[tabControl2.SelectedIndex].Cell;
             for (int i = 0; i < _searchInfo.TotalStep; i += _searchInfo.TotalStep / _searchInfo.ActiveStep) {
-                _map.AddDetectionAreaPoint(_searchInfo.Distance[_searchInfo.TotalStep - i - 1], i / 2, false);
+                _map.AddDetectionAreaPoint(_searchInfo.Distance[_searchInfo.TotalStep - i - 1], i / (_searchInfo.TotalStep / _searchInfo.ActiveStep), false);
             }
             ShowSettingFiles();
             lblView.Invalidate();

@@ -294,7 +294,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             for (var i = 0; i < _searchInit.TotalStep; i += _searchInit.TotalStep / _searchInit.ActiveStep)
             {
-                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInit.TotalStep - i - 1], i/2, false);
+                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInit.TotalStep - i - 1], i / (_searchInit.TotalStep / _searchInit.ActiveStep), false);
             }
 
             btnConfirm1.Enabled = false;
@@ -501,7 +501,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             var maskEnable = 0;
             for (var i = 0; i < _maskingSetting.Length; i++)
             {
-                _maskingSetting[i] = _tmpMaskingSetting[i];
+                _maskingSetting[i] = _tmpMaskingSetting[i].DeepCopy();
                 if (_maskingSetting[i].Enable == 1)
                 {
                     maskEnable = 1;

@@ -33,17 +33,18 @@ namespace Alvaro.Detector.Laser.RLS2020
                         numArray2[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
                         numArray2[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] > int.Parse(this.AreaOffset)) ? numArray2[i] : int.Parse(this.AreaOffset);                      
 
-                        numArray2[i + 1] = numArray2[i];
+                        for (int k = 1; k < num2; k++) numArray2[i + k] = numArray2[i];
                     }
                 }
                 catch
                 {
+                    return;
                 }
             }
             this._map.DelAllDetectionAreaPoint();
             for (i = 0; i < this._searchInfo.TotalStep; i += this._searchInfo.TotalStep / this._searchInfo.ActiveStep)
             {
-                this._map.AddDetectionAreaPoint(numArray2[this._searchInfo.TotalStep - i - 1], i / 2, false);
+                this._map.AddDetectionAreaPoint(numArray2[this._searchInfo.TotalStep - i - 1], i / num2, false);
             }
             this.lblView.Invalidate();
         }
@@ -142,7 +143,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this._map.DelAllDetectionAreaPoint();
             for (int i = 0; i < this._searchInfo.TotalStep; i += this._searchInfo.TotalStep / this._searchInfo.ActiveStep)
             {
-                this._map.AddDetectionAreaPoint(this._searchInfo.Distance[(this._searchInfo.TotalStep - i) - 1], i / 2, false);
+                this._map.AddDetectionAreaPoint(this._searchInfo.Distance[(this._searchInfo.TotalStep - i) - 1], i / (this._searchInfo.TotalStep / this._searchInfo.ActiveStep), false);
             }
             this.lblView.Invalidate();
         }
@@ -168,7 +169,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {
                         int index = i / num2;
                         this._searchInfo.Distance[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
-                        this._searchInfo.Distance[i + 1] = this._searchInfo.Distance[i];
+                        for (int k = 1; k < num2; k++) this._searchInfo.Distance[i + k] = this._searchInfo.Distance[i];
                     }
                 }
                 catch

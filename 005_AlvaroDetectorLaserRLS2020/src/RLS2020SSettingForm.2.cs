@@ -71,7 +71,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
 
         protected string SearchVHeightLimit {
-            get { return ((int)((double)this.nudSearchVHeightLimit.Value * 1000)).ToString(); }
+            get { return ((int)(this.nudSearchVHeightLimit.Value * 1000)).ToString(); }
             set {
                 try {
                     this.nudSearchVHeightLimit.Value = decimal.Parse(value) / 1000;
@@ -119,7 +119,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// 探査設定XMLの「探査半径制限」
         /// </summary>
         protected string SearchHRadiusLimit {
-            get { return ((int) ((double)this.nudSearchHRadiusLimit.Value * 1000)).ToString(); }
+            get { return ((int)(this.nudSearchHRadiusLimit.Value * 1000)).ToString(); }
             set {
                 try {
                     this.nudSearchHRadiusLimit.Value = decimal.Parse(value) / 1000;

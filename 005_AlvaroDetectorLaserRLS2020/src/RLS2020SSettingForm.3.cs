@@ -69,7 +69,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             for (int n = 0; n < _searchInfo.TotalStep; n += _searchInfo.TotalStep / _searchInfo.ActiveStep)
             {
-                _map.AddDetectionAreaPoint(_searchInfo.Distance[_searchInfo.TotalStep - n - 1], n / 2, false);
+                _map.AddDetectionAreaPoint(_searchInfo.Distance[_searchInfo.TotalStep - n - 1], n / (_searchInfo.TotalStep / _searchInfo.ActiveStep), false);
             }
             ShowSettingFiles();
 
@@ -396,7 +396,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _map.DelAllDetectionAreaPoint();
             for (int n = 0; n < _searchInit.TotalStep; n += _searchInit.TotalStep / _searchInit.ActiveStep)
             {
-                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInit.TotalStep - n - 1], n / 2, false);
+                _map.AddDetectionAreaPoint(_searchInit.Distance[_searchInit.TotalStep - n - 1], n / (_searchInit.TotalStep / _searchInit.ActiveStep), false);
             }
             btnConfirm1.Enabled = false;
             lblView.Invalidate();

@@ -227,7 +227,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             int maskEnable = 0;
             for (int i = 0; i < _maskingSetting.Length; i++)
             {
-                _maskingSetting[i] = _tmpMaskingSetting[i];
+                _maskingSetting[i] = _tmpMaskingSetting[i].DeepCopy();
                 if (_maskingSetting[i].Enable == 1)
                 {
                     maskEnable = 1;
@@ -283,7 +283,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    // Each sampled value fills index i and i+1. For TotalStep 8 and ActiveStep 4,
+                    // Each sampled value fills index i to i+step-1. For TotalStep 8 and ActiveStep 4,
                     // i runs 0, 2, 4, 6 while j runs 0 to 3, so Distance[0] and [1] come from
                     // dist[3] and Distance[6] and [7] from dist[0], each capped by init at i. Any
                     // exception in the loop is swallowed, and later entries keep their earlier
@@ -291,7 +291,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     for (int i = 0, j = 0; i < _searchInfo.TotalStep - 1; i += step, j++)
                     {
                         _searchInfo.Distance[i] = dist[_searchInfo.ActiveStep - j - 1] < _searchInit.Distance[i] ? dist[_searchInfo.ActiveStep - j - 1] : _searchInit.Distance[i];
-                        _searchInfo.Distance[i + 1] = _searchInfo.Distance[i];
+                        for (int k = 1; k < step; k++) _searchInfo.Distance[i + k] = _searchInfo.Distance[i];
                     }
                 }
                 catch
@@ -339,7 +339,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // pass.
             for (int i = 0; i < _searchInfo.TotalStep; i += _searchInfo.TotalStep / _searchInfo.ActiveStep)
             {
-                _map.AddDetectionAreaPoint(_searchInfo.Distance[_searchInfo.TotalStep - i - 1], i / 2, false);
+                _map.AddDetectionAreaPoint(_searchInfo.Distance[_searchInfo.TotalStep - i - 1], i / (_searchInfo.TotalStep / _searchInfo.ActiveStep), false);
             }
             this.lblView.Invalidate();
         }

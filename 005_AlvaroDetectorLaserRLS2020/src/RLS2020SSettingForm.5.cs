@@ -63,26 +63,25 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             else
             {
-                // Any exception, such as an index past either array, ends the loop and leaves the
-                // slots not yet written at 0.
+                // Any exception, such as an index past either array, leaves the map as it is.
                 try
                 {
-                    // Each active map point fills a pair of slots: for TotalStep 8 and ActiveStep
-                    // 4, count runs 0,2,4,6 while count2 reads map entries 3,2,1,0.
+                    // Each active map point fills its group of divisionnum slots: for TotalStep 8 and
+                    // ActiveStep 4, count runs 0,2,4,6 while count2 reads map entries 3,2,1,0.
                     for (int count = 0, count2 = 0; count < _searchInfo.TotalStep - 1; count += divisionnum, count2++)
                     {
                         tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] < _searchInit.Distance[count])
                             ? tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] : _searchInit.Distance[count];
                         tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] > int.Parse(AreaOffset))
                             ? tmpDetectAreaDistances[count] : int.Parse(AreaOffset);
-                        // Only slot count+1 copies slot count, so with a ratio above 2 the other
-                        // slots in each group keep their default 0.
-                        tmpDetectAreaDistances[count + 1] = tmpDetectAreaDistances[count];
+                        // The other slots of the group copy slot count.
+                        for (int k = 1; k < divisionnum; k++) tmpDetectAreaDistances[count + k] = tmpDetectAreaDistances[count];
                     }
                 }
                 catch
                 {
                     //ステップ数が存在しない場合は適用なし
+                    return;
                 }
             }
             // Existing points are cleared first so the rebuilt set replaces them rather than
@@ -90,10 +89,10 @@ namespace Alvaro.Detector.Laser.RLS2020
             _map.DelAllDetectionAreaPoint();
             // Adds one point every divisionnum steps, reading slots from the end to undo the
             // earlier reversal. For TotalStep 8 and ActiveStep 4, i = 0,2,4,6 reads slots 7,5,3,1
-            // and passes i/2 = 0,1,2,3 as the second argument.
+            // and passes the active step i/divisionnum = 0,1,2,3 as the second argument.
             for (int i = 0; i < _searchInfo.TotalStep; i += (_searchInfo.TotalStep / _searchInfo.ActiveStep))
             {
-                _map.AddDetectionAreaPoint((tmpDetectAreaDistances[(_searchInfo.TotalStep - i - 1)]), (i / 2), false);
+                _map.AddDetectionAreaPoint((tmpDetectAreaDistances[(_searchInfo.TotalStep - i - 1)]), (i / divisionnum), false);
             }
             // Repaints the view so the rebuilt area shows at once.
             lblView.Invalidate();

@@ -412,11 +412,16 @@ namespace Alvaro.Detector.Laser.RLS2020
                 }
                 catch
                 {
-                    // When parsing fails, only rdbIndoor is disabled and unchecked. The other
-                    // three keep their previous Enabled and Checked state, so the getter may still
-                    // return one of them.
+                    // When parsing fails, all four are disabled and unchecked, as for an unknown
+                    // integer, so the getter returns null.
                     rdbIndoor.Enabled =
-                            rdbIndoor.Checked = false;
+                        rdbIndoorHighResolution.Enabled =
+                        rdbIndoorThrowin.Enabled =
+                        rdbOutdoor.Enabled =
+                            rdbIndoor.Checked =
+                            rdbIndoorHighResolution.Checked =
+                            rdbIndoorThrowin.Checked =
+                            rdbOutdoor.Checked = false;
                 }
             }
         }
@@ -541,9 +546,9 @@ namespace Alvaro.Detector.Laser.RLS2020
         protected string DetectMobSizeMax
         {
             // The stored value is 1000 times the displayed one, so a spinner at 2.5 yields "2500".
-            // The double conversion and int cast drop anything below a thousandth, so 2.5004 also
+            // The int cast drops anything below a thousandth, so 2.5004 also
             // gives "2500".
-            get { return ((int)((double)nudDetectMobSizeMax.Value * 1000)).ToString(); }
+            get { return ((int)(nudDetectMobSizeMax.Value * 1000)).ToString(); }
             set
             {
                 // This is the inverse of the getter: "2500" shows 2.5. A quotient outside the
@@ -654,7 +659,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // Uses the same 1000-to-1 scaling as DetectMobSizeMax: stored "1500" shows 1.5, and
             // 1.5 is written back as "1500". The int cast drops any digits below a thousandth.
-            get { return ((int)((double)nudDetectVLine.Value * 1000)).ToString(); }
+            get { return ((int)(nudDetectVLine.Value * 1000)).ToString(); }
             set
             {
                 try { nudDetectVLine.Value = decimal.Parse(value) / 1000; }

@@ -129,12 +129,17 @@ namespace RLSManager
             try
             {
                 // Reads every file whatever its extension and appends without clearing, so a
-                // second call duplicates groups. Any error silently ends the loop and keeps the
-                // groups read before it.
+                // second call duplicates groups. A file that fails to read is skipped.
                 String[] Files = Directory.GetFiles(FolderPath);
                 foreach (String Path in Files)
                 {
-                    ReadXMLFile(Path);
+                    try
+                    {
+                        ReadXMLFile(Path);
+                    }
+                    catch
+                    {
+                    }
                 }
             }
             catch
@@ -165,11 +170,16 @@ namespace RLSManager
             try
             {
                 // Groups with the same name overwrite one file, and files of removed groups stay
-                // unless RemoveAllGroupFile runs first. The first failing write silently skips the
-                // rest.
+                // unless RemoveAllGroupFile runs first. A failing write skips only its own group.
                 foreach (var group in GroupList)
                 {
-                    XmlFileIO.SerializeSaveXmlToFile(FolderPath + @"//" + group.GroupName + ".xml", typeof(InfoGroup), group);
+                    try
+                    {
+                        XmlFileIO.SerializeSaveXmlToFile(FolderPath + @"//" + group.GroupName + ".xml", typeof(InfoGroup), group);
+                    }
+                    catch
+                    {
+                    }
                 }
 
             }

@@ -106,6 +106,8 @@ namespace RLSManager
 			}
 			catch
 			{
+				// The old bitmap may already be disposed: the picture box must not paint it.
+				this.picLevelView.Image = null;
 			}
 		}
 	}

@@ -40,6 +40,7 @@ namespace RLSManager
 
             //バージョンが古い場合はnullが帰ってくる
             Object val = regkey.GetValue(RLSRegistries.PRM_HIDE);
+            regkey.Close();
             if (val != null)
             {
                 conf.Hide = System.Convert.ToBoolean(val);
@@ -64,6 +65,7 @@ namespace RLSManager
             regkey.SetValue(RLSRegistries.PRM_HIDE, conf.Hide);
             regkey.SetValue(RLSRegistries.PRM_USERID, enc.Encode(conf.UserID));
             regkey.SetValue(RLSRegistries.PRM_PASSWORD, enc.Encode(conf.Password));
+            regkey.Close();
         }
 
         /// <summary>
@@ -71,7 +73,7 @@ namespace RLSManager
         /// </summary>
         public bool IsLoginFormHide()
         {
-            RegistryKey regkey = this.OpenWritableRegistry(RLSRegistries.DIR_SECURITY);
+            RegistryKey regkey = this.OpenReadOnlyRegistry(RLSRegistries.DIR_SECURITY);
             if (regkey == null)
             {
                 throw new RLSRegistryCtrlNullException();
@@ -79,6 +81,7 @@ namespace RLSManager
 
             //バージョンが古い場合はnullが帰ってくる
             Object val = regkey.GetValue(RLSRegistries.PRM_HIDE);
+            regkey.Close();
             if (val == null)
             {
                 return false;
@@ -99,6 +102,7 @@ namespace RLSManager
             }
 
             regkey.SetValue(RLSRegistries.PRM_HIDE, hide);
+            regkey.Close();
         }
         #endregion レジストリ操作
 

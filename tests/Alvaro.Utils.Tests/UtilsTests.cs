@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using Alvaro.Utils;
@@ -37,6 +38,12 @@ public class UtilsTests
 
         table.SaveToFile(path);
         Assert.Equal("KEY_A\t2\nKEY_B\t9\n", File.ReadAllText(path).Replace("\r\n", "\n"));
+
+        // An empty value is saved as the name alone, and loads back under that name.
+        table.ChangeValue("KEY_A", "");
+        table.SaveToFile(path);
+        table.LoadFile(path);
+        Assert.Equal("", table.GetValue("KEY_A"));
     }
 
     [Fact]
@@ -53,6 +60,14 @@ public class UtilsTests
         timer.Add(0, 20);
         Assert.True(done.WaitOne(3000));
         Assert.Equal(3, count);
+
+        // Reset drops a waiting timer, so its key can be added again and fires.
+        timer.Add(1, 60000);
+        timer.Reset(1);
+        done.Reset();
+        timer.TimeoutE += (s, e) => { if (e.Key.Equals(1)) done.Set(); };
+        timer.Add(1, 20);
+        Assert.True(done.WaitOne(3000));
     }
 
     [Fact]
@@ -73,6 +88,18 @@ public class UtilsTests
             }
             Assert.Equal(60, Math.Abs(lineRow - axisRow));
         }
+
+        // Ranges below zero map onto the bitmap too: a line at y = -50 of -100..100 is drawn.
+        graph = new LineGraphMap { MapSize = new Size(120, 120), XMin = -50, XMax = 50, YMin = -100, YMax = 100 };
+        graph.data.Add(new GraphData(-50, -50));
+        graph.data.Add(new GraphData(50, -50));
+        using (Bitmap bmp = graph.GetBitmap())
+        {
+            Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, 120).Select(row => bmp.GetPixel(100, row).ToArgb()));
+        }
+        // One point alone draws no line.
+        graph.data.RemoveAt(1);
+        graph.GetBitmap().Dispose();
     }
 
     [Fact]
@@ -118,6 +145,15 @@ public class UtilsTests
         ctrl.Start(IPAddress.Loopback);
         Assert.True(ok.WaitOne(5000));
         Assert.Equal("127.0.0.1", ip);
+        ctrl.Stop();
+
+        // A ping that throws (Mono's raw IPv4 ping refuses ::1) counts as failed, not as a crash.
+        ctrl = new SupervisedCtrl(new SupervisedCtrlConfigure { sendInterval = 1, sendOnce = true, retryCount = 1 });
+        ok.Reset();
+        ctrl.ConnectionFailed += (s, e) => ok.Set();
+        ctrl.ConnectionSuccess += (s, e) => ok.Set();
+        ctrl.Start(IPAddress.IPv6Loopback);
+        Assert.True(ok.WaitOne(5000));
         ctrl.Stop();
     }
 

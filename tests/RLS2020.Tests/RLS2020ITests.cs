@@ -89,12 +89,6 @@ namespace RLS2020.Tests
             return form;
         }
 
-        private static void WriteArea(string settings, string file, int totalStep, int activeStep, int distance)
-        {
-            File.WriteAllText(Path.Combine(settings, file), "TOTAL_STEP\t" + totalStep + "\nACTIVE_STEP\t" + activeStep
-                + "\nDISTANCE\t" + string.Join(",", Enumerable.Repeat(distance, totalStep)) + "\n");
-        }
-
         [Fact]
         public void AutoModeWithBikeFunctionReadsHorizontalAutoRefresh()
         {
@@ -117,7 +111,8 @@ namespace RLS2020.Tests
             using (RLS2020ISettingForm form = ShownForm())
             {
                 Handler(form, "btnConfirm1_Click");
-                Assert.InRange(Field<LaserDetectorConfigurationMap>(form, "_map").GetDetectionAreaDistances().Max(), 1, 5000);
+                int[] distances = Field<LaserDetectorConfigurationMap>(form, "_map").GetDetectionAreaDistances();
+                Assert.Equal((5000, 5000), (distances.Min(), distances.Max()));
             }
         }
 

@@ -97,6 +97,34 @@ namespace RLS2020.Tests
         }
 
         [Fact]
+        public void AutoModeWithTheHorizontalFunctionReadsHorizontalAutoRefresh()
+        {
+            using (var form = new RLS2020SSettingForm { AutoFunction = 1 })
+            {
+                Property(form, "DetectType").SetValue(form, "3");
+                Field<CheckBox>(form, "chkAreaAutoRefreshHDT").Checked = true;
+                Field<CheckBox>(form, "chkAreaAutoRefreshVDT").Checked = false;
+                Assert.Equal("1", Property(form, "AreaAutoRefresh").GetValue(form));
+            }
+        }
+
+        [Fact]
+        public void ConfirmKeepsTheAreaOnEveryActiveStepWhateverTheStepRatio()
+        {
+            foreach (int ratio in new[] { 1, 3 })
+            {
+                WriteArea(_settings, "search_info.conf", 95 * ratio, 95, 8000);
+                WriteArea(_settings, "search_init.conf", 95 * ratio, 95, 5000);
+                Show(form =>
+                {
+                    Handler(form, "btnConfirm1_Click");
+                    int[] distances = Field<LaserDetectorConfigurationMap>(form, "_map").GetDetectionAreaDistances();
+                    Assert.Equal((5000, 5000), (distances.Min(), distances.Max()));
+                });
+            }
+        }
+
+        [Fact]
         public void MaskOfTheSecondTabIsSavedAndShownOnReopen()
         {
             Show(form =>

@@ -40,6 +40,13 @@ namespace RLS2020.Tests
             return settings;
         }
 
+        /// <summary>A search_info or search_init file: every step at one distance.</summary>
+        public static void WriteArea(string settings, string file, int totalStep, int activeStep, int distance)
+        {
+            File.WriteAllText(Path.Combine(settings, file), "TOTAL_STEP\t" + totalStep + "\nACTIVE_STEP\t" + activeStep
+                + "\nDISTANCE\t" + string.Join(",", Enumerable.Repeat(distance, totalStep)) + "\n");
+        }
+
         /// <summary>
         /// Runs show, which opens a modal T, and drives the open T with drive; message boxes that open meanwhile
         /// are closed, and so is the T if drive leaves it open.

@@ -197,6 +197,13 @@ public class RLSManagerTests : IDisposable
         Assert.Equal(1, refused);
 
         Assert.Equal(new[] { "RLS-2020I", "RLS-2020S" }, Program.LoadSettingPlugins(PluginFolder).Select(p => p.ProductModel).OrderBy(m => m));
+
+        // Dlls that are no assemblies, such as native ones, are passed over: the plug-in beside them still loads.
+        string mixed = Path.Combine(_dir, "plugins");
+        Directory.CreateDirectory(mixed);
+        foreach (string dll in Directory.GetFiles(PluginFolder, "*.dll")) File.Copy(dll, Path.Combine(mixed, Path.GetFileName(dll)));
+        for (int i = 0; i < 10; i++) File.WriteAllText(Path.Combine(mixed, "native" + i + ".dll"), "MZ");
+        Assert.Equal(2, Program.LoadSettingPlugins(mixed).Count);
     }
 
     // ---- job 2: the main window ------------------------------------------------------------
@@ -298,6 +305,14 @@ public class RLSManagerTests : IDisposable
         Assert.Equal("RLS-2020I", d.Model);
         Assert.Equal(50000, d.UDPCommPort);
         Assert.Equal("pw", d.Password);
+
+        // Saved as on closing: a group whose name is no file name fails alone, the groups after it are still
+        // written. Loaded: files that are no groups are passed over, the groups beside them still load.
+        saved.GroupList.Insert(0, GroupWith("In/Out"));
+        saved.RemoveAllGroupFile();
+        saved.SaveAllGroupFile();
+        for (int i = 0; i < 10; i++) File.WriteAllText(Path.Combine(_groups, "notes" + i + ".txt"), "no group");
+        Assert.Equal(new[] { "Group 1", "Pond" }, new InfoGroups(_groups).GroupList.Select(g => g.GroupName).OrderBy(n => n));
     }
 
     [Fact]

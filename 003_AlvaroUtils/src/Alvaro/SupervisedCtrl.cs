@@ -208,17 +208,20 @@ namespace Alvaro.Utils.Supervised
 	    /// </remarks>
 	    public void Add(System.Net.IPAddress ipAddr)
 		{
-			// IPアドレスがリストに入っているかチェックする
-			foreach (SupervisedCtrlData data in _dataList)
+			lock (_dataList)
 			{
-				if (object.Equals(data.IpAddr, ipAddr))
+				// IPアドレスがリストに入っているかチェックする
+				foreach (SupervisedCtrlData data in _dataList)
 				{
-					return;
+					if (object.Equals(data.IpAddr, ipAddr))
+					{
+						return;
+					}
 				}
-			}
 
-			// 監視用リストに登録する
-			_dataList.Add(new SupervisedCtrlData(ipAddr));
+				// 監視用リストに登録する
+				_dataList.Add(new SupervisedCtrlData(ipAddr));
+			}
 		}
 
 		/// <summary>
@@ -229,14 +232,17 @@ namespace Alvaro.Utils.Supervised
 		/// </remarks>
 		public void Delete(System.Net.IPAddress ipAddr)
 		{
-			// IPアドレスがリストに入っているかチェックする
-			foreach (SupervisedCtrlData data in _dataList)
+			lock (_dataList)
 			{
-				if (object.Equals(data.IpAddr, ipAddr))
+				// IPアドレスがリストに入っているかチェックする
+				foreach (SupervisedCtrlData data in _dataList)
 				{
-					// 監視用リストから削除する
-					_dataList.Remove(data);
-					return;
+					if (object.Equals(data.IpAddr, ipAddr))
+					{
+						// 監視用リストから削除する
+						_dataList.Remove(data);
+						return;
+					}
 				}
 			}
 		}
@@ -258,15 +264,24 @@ namespace Alvaro.Utils.Supervised
             try
             {
                 Thread clientThread;
-                foreach (SupervisedCtrlData data in _dataList)
+                lock (_dataList)
                 {
-                    clientThread = new Thread(new ParameterizedThreadStart(PingSend));
-                    t.Add(clientThread);
-                    clientThread.Start(data);
+                    foreach (SupervisedCtrlData data in _dataList)
+                    {
+                        clientThread = new Thread(new ParameterizedThreadStart(PingSend));
+                        t.Add(clientThread);
+                        clientThread.Start(data);
+                    }
                 }
             }
             catch(SupervisedMissingException e)
             {
+            }
+
+            // Every ping of this round ends before the next round starts
+            foreach (Thread started in t)
+            {
+                started.Join();
             }
 		}
 
@@ -274,11 +289,24 @@ namespace Alvaro.Utils.Supervised
 		private void PingSend(object data)
 		{
 			SupervisedCtrlData ctrlData = data as SupervisedCtrlData;
-			Ping ping = new Ping();
-			PingReply reply = ping.Send(ctrlData.IpAddr, 1000, Encoding.ASCII.GetBytes(PING_MESSAGE));
+			PingReply reply = null;
+			using (Ping ping = new Ping())
+			{
+				try
+				{
+					reply = ping.Send(ctrlData.IpAddr, 1000, Encoding.ASCII.GetBytes(PING_MESSAGE));
+				}
+				catch (PingException)
+				{
+				}
+				catch (SocketException)
+				{
+					// Mono throws the socket error unwrapped
+				}
+			}
 
-			// 失敗した場合はエラーカウント増やす
-			if (reply.Status != IPStatus.Success)
+			// 失敗した場合はエラーカウント増やす (a ping that throws fails too)
+			if (reply == null || reply.Status != IPStatus.Success)
 			{
 				ctrlData.ErrCount++;
 

@@ -66,6 +66,7 @@ namespace Alvaro.Utils.Graphs
             DrawMeasureLine(g);
 
             DrawValue(g);
+            g.Dispose();
 
             bmp.RotateFlip(RotateFlipType.Rotate180FlipX);
 
@@ -117,7 +118,8 @@ namespace Alvaro.Utils.Graphs
         /// <param name="g"></param>
         virtual protected void DrawValue(Graphics g)
         {
-            if (data.Count == 0) return;
+            // DrawLines needs two points at least
+            if (data.Count < 2) return;
 
             List<Point> point = new List<Point>();
 
@@ -144,7 +146,7 @@ namespace Alvaro.Utils.Graphs
         /// <returns></returns>
         private int GetXPos(double val)
         {
-            int result = (int)(GetPxX() * val);
+            int result = (int)(GetPxX() * (val - XMin));
 
             return result + offset;
         }
@@ -156,7 +158,7 @@ namespace Alvaro.Utils.Graphs
         /// <returns></returns>
         private int GetYPos(double val)
         {
-            int result = (int)(GetPxY() * val);
+            int result = (int)(GetPxY() * (val - YMin));
 
             return result + offset;
         }

@@ -177,7 +177,8 @@ namespace Alvaro.Utils.Lists
                         }
                         else
                         {
-                            this.Add("", "");
+                            // 値の無い行は名前だけを持つ
+                            this.Add(line[0], "");
                         }
                     }
                 }

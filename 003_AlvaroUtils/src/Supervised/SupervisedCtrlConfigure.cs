@@ -56,7 +56,7 @@ namespace Alvaro.Utils.Supervised
 		/// 全ての設定を行えるコンストラクタ
 		/// </remarks>
 		public SupervisedMissingException(string message, IPAddress ipAddr, Exception inner) : 
-            base(message)
+            base(message, inner)
 		{
 		}
 	}
@@ -115,7 +115,7 @@ namespace Alvaro.Utils.Supervised
 		/// 詳しいErrExceptionを返す
 		/// </remarks>
 		public SupervisedConfigureErrorException(string message, SupervisedCtrlConfigure config, Exception inner) :
-            base(message)
+            base(message, inner)
 		{
 		}
 	}
@@ -174,7 +174,7 @@ namespace Alvaro.Utils.Supervised
 		/// 全ての設定を行えるコンストラクタ
 		/// </remarks>
 		public SupervisedIPAddressErrorException(string message, IPAddress ipAddr, Exception inner) : 
-            base(message)
+            base(message, inner)
 		{
 		}
 	}

@@ -110,15 +110,18 @@ namespace Alvaro.Utils.TimerCtrl
         public void Add(Object key, int msec)
         {
             // 指定した時間のTimerを追加する。リピート無し
-            if (false == _timer.ContainsKey(key))
+            lock (_timer)
             {
-                System.Timers.Timer addTimer = new System.Timers.Timer();
-                addTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
-                addTimer.Interval = (double)msec;
-                addTimer.AutoReset = false;
-                addTimer.Enabled = true;
-                _timer.Add(key, addTimer);
-                addTimer.Start();
+                if (false == _timer.ContainsKey(key))
+                {
+                    System.Timers.Timer addTimer = new System.Timers.Timer();
+                    addTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
+                    addTimer.Interval = (double)msec;
+                    addTimer.AutoReset = false;
+                    addTimer.Enabled = true;
+                    _timer.Add(key, addTimer);
+                    addTimer.Start();
+                }
             }
         }
         /// <summary>
@@ -130,15 +133,18 @@ namespace Alvaro.Utils.TimerCtrl
         public void Add(Object key, int timeout, bool repeat)
         {
             // 指定した時間のTimerを追加する
-            if (false == _timer.ContainsKey(key))
+            lock (_timer)
             {
-                System.Timers.Timer addTimer = new System.Timers.Timer();
-                addTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
-                addTimer.Interval = (double)timeout;
-                addTimer.AutoReset = repeat;
-                addTimer.Enabled = true;
-                _timer.Add(key, addTimer);
-                addTimer.Start();
+                if (false == _timer.ContainsKey(key))
+                {
+                    System.Timers.Timer addTimer = new System.Timers.Timer();
+                    addTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
+                    addTimer.Interval = (double)timeout;
+                    addTimer.AutoReset = repeat;
+                    addTimer.Enabled = true;
+                    _timer.Add(key, addTimer);
+                    addTimer.Start();
+                }
             }
         }
         /// <summary>
@@ -151,11 +157,14 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                // タイマーをストップ
-                Stop(key);
+                lock (_timer)
+                {
+                    // タイマーをストップ
+                    Stop(key);
 
-                // タイマーを削除
-                _timer.Remove(key);
+                    // タイマーを削除
+                    _timer.Remove(key);
+                }
 
                 // 厳密にチェックする
                 if (0 == _timer.Count)
@@ -177,10 +186,13 @@ namespace Alvaro.Utils.TimerCtrl
         /// </remarks>
         public void RemoveAll()
         {
-            // タイマーをストップ
-            StopAll();
-            // タイマーを削除
-            _timer.Clear();
+            lock (_timer)
+            {
+                // タイマーをストップ
+                StopAll();
+                // タイマーを削除
+                _timer.Clear();
+            }
 
             // 厳密にチェックする
             if (0 == _timer.Count)
@@ -198,16 +210,20 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                System.Timers.Timer pTimer;
-                // 指定されたKeyがあるかチェック
-                if (_timer.TryGetValue(key, out pTimer) == false)
+                lock (_timer)
                 {
-                    // 見つからなかったのでおしまい。
-                    return;
+                    System.Timers.Timer pTimer;
+                    // 指定されたKeyがあるかチェック
+                    if (_timer.TryGetValue(key, out pTimer) == false)
+                    {
+                        // 見つからなかったのでおしまい。
+                        return;
+                    }
+                    // タイマーをストップして、破棄する; the key goes too, so it can be added again
+                    pTimer.Stop();
+                    pTimer.Dispose();
+                    _timer.Remove(key);
                 }
-                // タイマーをストップして、破棄する
-                pTimer.Stop();
-                pTimer.Dispose();
             }
             catch (Exception ex)
             {
@@ -261,12 +277,15 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                // 保存されているタイマーの分だけ回ってスタートさせる
-                if (_timer.Keys.Count > 0)
+                lock (_timer)
                 {
-                    foreach (Object tKey in _timer.Keys)
+                    // 保存されているタイマーの分だけ回ってスタートさせる
+                    if (_timer.Keys.Count > 0)
                     {
-                        Start(tKey);
+                        foreach (Object tKey in _timer.Keys)
+                        {
+                            Start(tKey);
+                        }
                     }
                 }
             }
@@ -312,12 +331,15 @@ namespace Alvaro.Utils.TimerCtrl
         {
             try
             {
-                // 保存されているタイマーの分だけ回ってストップさせる
-                if (_timer.Keys.Count > 0)
+                lock (_timer)
                 {
-                    foreach (Object tKey in _timer.Keys)
+                    // 保存されているタイマーの分だけ回ってストップさせる
+                    if (_timer.Keys.Count > 0)
                     {
-                        Stop(tKey);
+                        foreach (Object tKey in _timer.Keys)
+                        {
+                            Stop(tKey);
+                        }
                     }
                 }
             }
@@ -337,15 +359,23 @@ namespace Alvaro.Utils.TimerCtrl
         /// </remarks>
         public void TimerCallbackProc(object sender, ElapsedEventArgs e)
         {
-            Object key = _timer.First(x => x.Value == sender).Key;
+            Object key;
+            lock (_timer)
+            {
+                // null when the timer was removed meanwhile
+                key = _timer.FirstOrDefault(x => x.Value == sender).Key;
+                if (null != key)
+                {
+                    System.Timers.Timer item = (System.Timers.Timer)sender;
+                    if (false == item.AutoReset)
+                    {
+                        Stop(key);
+                        _timer.Remove(key);
+                    }
+                }
+            }
             if (null != key)
             {
-                System.Timers.Timer item = (System.Timers.Timer)sender;
-                if (false == item.AutoReset)
-                {
-                    Stop(key);
-                    _timer.Remove(key);
-                }
                 OnTimeout(new TimeoutEvent(key));
             }
         }

@@ -49,8 +49,10 @@ namespace Alvaro.Comm.Net
 
         public virtual void Start()
         {
-            _udpClient = new UdpClient(LocalPort);
+            Close();
+            _udpClient = new UdpClient();
             _udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            _udpClient.Client.Bind(new IPEndPoint(IPAddress.Any, LocalPort));
             _udpClient.Client.ReceiveBufferSize = 51200;
             _udpClient.Client.ReceiveTimeout = 1000;
             _udpClient.Client.SendTimeout = 1000;
@@ -108,9 +110,11 @@ namespace Alvaro.Comm.Net
 
         protected void AsyncSendCallback(IAsyncResult ar)
         {
+            bool sent = false;
             try
             {
                 _udpClient.EndSend(ar);
+                sent = true;
                 _udpClient.BeginReceive(new AsyncCallback(this.AsyncReceiveCallback), _udpClient);
             }
             catch { }
@@ -118,7 +122,7 @@ namespace Alvaro.Comm.Net
             SendEventHandler handler = OnSendEvent;
             if (handler != null)
             {
-                handler(this, new SendEvent(ar.IsCompleted));
+                handler(this, new SendEvent(sent));
             }
         }
 
