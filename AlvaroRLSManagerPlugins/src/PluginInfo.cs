@@ -21,8 +21,7 @@ namespace Alvaro.RLSManager.Plugins
             try
             {
                 Assembly asm = Assembly.LoadFrom(Path);
-                T res = (T)asm.CreateInstance(ClsName);
-                return res;
+                return (T)asm.CreateInstance(ClsName);
             }
             catch
             {
