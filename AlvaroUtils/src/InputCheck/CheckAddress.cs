@@ -15,7 +15,7 @@ namespace Alvaro.Utils.InputCheck
 		{
 			try
 			{
-				string[] ipTmp = ((string)ip).Split('.');
+				string[] ipTmp = ip.Split('.');
 				if(ipTmp.Length != 4) return false;
 
 				System.Net.IPAddress byteIP = IPAddress.Parse(ip);

@@ -116,7 +116,7 @@ namespace Alvaro.Utils.TimerCtrl
                 {
                     System.Timers.Timer addTimer = new System.Timers.Timer();
                     addTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
-                    addTimer.Interval = (double)msec;
+                    addTimer.Interval = msec;
                     addTimer.AutoReset = false;
                     addTimer.Enabled = true;
                     _timer.Add(key, addTimer);
@@ -139,7 +139,7 @@ namespace Alvaro.Utils.TimerCtrl
                 {
                     System.Timers.Timer addTimer = new System.Timers.Timer();
                     addTimer.Elapsed += new ElapsedEventHandler(TimerCallbackProc);
-                    addTimer.Interval = (double)timeout;
+                    addTimer.Interval = timeout;
                     addTimer.AutoReset = repeat;
                     addTimer.Enabled = true;
                     _timer.Add(key, addTimer);
