@@ -18,12 +18,12 @@ namespace Alvaro.Utils.TimerCtrl
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        /// <param name="obj">タイムアウトしたキー</param>
+        /// <param name="key">タイムアウトしたキー</param>
         /// <remarks>
         /// </remarks>
-        public TimeoutEvent(Object obj)
+        public TimeoutEvent(Object key)
         {
-            Key = obj;
+            Key = key;
         }
     }
 
@@ -88,11 +88,11 @@ namespace Alvaro.Utils.TimerCtrl
         /// <summary>
         /// クラスの初期化
         /// </summary>
-        /// <param name="abc">未使用</param>
+        /// <param name="keyType">未使用</param>
         /// <remarks>
         /// 
         /// </remarks>
-        public TimerCtrl(Type abc)
+        public TimerCtrl(Type keyType)
         {
             _timer = new Dictionary<object, System.Timers.Timer>();
         }
@@ -254,12 +254,12 @@ namespace Alvaro.Utils.TimerCtrl
 
             try
             {
-                System.Timers.Timer skey;
+                System.Timers.Timer timer;
                 // 指定されたKeyがあるかチェック
-                if (_timer.TryGetValue(key, out skey) == true)
+                if (_timer.TryGetValue(key, out timer) == true)
                 {
                     // 発見したのでスタートさせる
-                    skey.Start();
+                    timer.Start();
                 }
             }
             catch (Exception ex)
@@ -309,12 +309,12 @@ namespace Alvaro.Utils.TimerCtrl
 
             try
             {
-                System.Timers.Timer skey;
+                System.Timers.Timer timer;
                 // 指定されたKeyがあるかチェック
-                if (_timer.TryGetValue(key, out skey) == true)
+                if (_timer.TryGetValue(key, out timer) == true)
                 {
                     // 発見したのでストップさせる
-                    skey.Stop();
+                    timer.Stop();
                 }
             }
             catch (Exception ex)
