@@ -258,7 +258,7 @@ namespace Alvaro.Utils.Supervised
 				return;
 
             // スレッドリスト作る
-            List<Thread> t = new List<Thread>();
+            List<Thread> threads = new List<Thread>();
 
 			// 通信開始
             try
@@ -269,7 +269,7 @@ namespace Alvaro.Utils.Supervised
                     foreach (SupervisedCtrlData data in _dataList)
                     {
                         clientThread = new Thread(new ParameterizedThreadStart(PingSend));
-                        t.Add(clientThread);
+                        threads.Add(clientThread);
                         clientThread.Start(data);
                     }
                 }
@@ -279,7 +279,7 @@ namespace Alvaro.Utils.Supervised
             }
 
             // Every ping of this round ends before the next round starts
-            foreach (Thread started in t)
+            foreach (Thread started in threads)
             {
                 started.Join();
             }
