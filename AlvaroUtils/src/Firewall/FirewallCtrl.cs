@@ -112,8 +112,7 @@ namespace Alvaro.Utils.Firewall
             INetFwPolicy2 firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(
                 Type.GetTypeFromProgID("HNetCfg.FwPolicy2"));
 
-            INetFwRule read = firewallPolicy.Rules.Item(conf.Name);
-            read.InterfaceTypes = conf.InterfaceTypes;
+            firewallPolicy.Rules.Item(conf.Name).InterfaceTypes = conf.InterfaceTypes;
 
         }
         /// <summary>

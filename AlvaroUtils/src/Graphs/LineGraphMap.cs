@@ -169,9 +169,7 @@ namespace Alvaro.Utils.Graphs
         /// <returns></returns>
         private double GetPxX()
         {
-            double pxX = MapSize.Width / (XMax - XMin);
-
-            return pxX;
+            return MapSize.Width / (XMax - XMin);
         }
 
         /// <summary>
@@ -180,9 +178,7 @@ namespace Alvaro.Utils.Graphs
         /// <returns></returns>
         private double GetPxY()
         {
-            double pxY = MapSize.Height / (YMax - YMin);
-
-            return pxY;
+            return MapSize.Height / (YMax - YMin);
         }
         #endregion
     }
