@@ -59,10 +59,10 @@ namespace RLSManager
             // 7 becomes 0 in Config.
             switch (Config.ColorMode)
             {
-                case 0:
+                case COLORMODE.TYPE1:
                     this.cmbColor.SelectedIndex = 0;
                     break;
-                case 1:
+                case COLORMODE.TYPE2:
                     this.cmbColor.SelectedIndex = 1;
                     break;
                 default: 
@@ -71,10 +71,10 @@ namespace RLSManager
             }
             switch (Config.Unit)
             {
-                case 0:
+                case UNIT.METER:
                     this.cmbUnit.SelectedIndex = 0;
                     break;
-                case 1:
+                case UNIT.FEET:
                     this.cmbUnit.SelectedIndex = 1;
                     break;
                 default: 
@@ -83,10 +83,10 @@ namespace RLSManager
             }
             switch (Config.ObjectShape)
             {
-                case 0:
+                case OBJECTSHAPE.CIRCLE:
                     this.cmbObject.SelectedIndex = 0;
                     break;
-                case 1:
+                case OBJECTSHAPE.OBJECT:
                     this.cmbObject.SelectedIndex = 1;
                     break;
                 default:
@@ -104,10 +104,10 @@ namespace RLSManager
 
             switch (Config.DrawEdgeDetectionArea)
             {
-                case 0:
+                case DRAWEDGEDETECTIONAREA.STEP:
                     this.cmbDrowEdgeDetectionArea.SelectedIndex = 0;
                     break;
-                case 1:
+                case DRAWEDGEDETECTIONAREA.EDGE:
                     this.cmbDrowEdgeDetectionArea.SelectedIndex = 1;
                     break;
                 default:
@@ -122,13 +122,13 @@ namespace RLSManager
             cmbPerformance.Items.Add(OptionFormCustomRes.CMBLIST_PCPERFORMANCE_ULTRALOW);
             switch (Config.Performance)
             {
-                case 0:
+                case PERFORMANCE.NORMAL:
                     cmbPerformance.SelectedIndex = 0;
                     break;
-                case 1:
+                case PERFORMANCE.MIDDLE:
                     cmbPerformance.SelectedIndex = 1;
                     break;
-                case 2:
+                case PERFORMANCE.LOW:
                     cmbPerformance.SelectedIndex = 2;
                     break;
                 // A value outside 0 to 2 leaves nothing selected, so no handler runs and
@@ -166,13 +166,13 @@ namespace RLSManager
             switch (this.cmbColor.SelectedIndex)
             {
                 case 0:
-                    Config.ColorMode = 0;
+                    Config.ColorMode = COLORMODE.TYPE1;
                     break;
                 case 1:
-                    Config.ColorMode = 1;
+                    Config.ColorMode = COLORMODE.TYPE2;
                     break;
                 default:
-                    Config.ColorMode = 0;
+                    Config.ColorMode = COLORMODE.TYPE1;
                     break;
             }
         }
@@ -183,13 +183,13 @@ namespace RLSManager
             switch (this.cmbUnit.SelectedIndex)
             {
                 case 0:
-                    Config.Unit = 0;
+                    Config.Unit = UNIT.METER;
                     break;
                 case 1:
-                    Config.Unit = 1;
+                    Config.Unit = UNIT.FEET;
                     break;
                 default:
-                    Config.Unit = 0;
+                    Config.Unit = UNIT.METER;
                     break;
             }
         }
@@ -200,13 +200,13 @@ namespace RLSManager
             switch (this.cmbObject.SelectedIndex)
             {
                 case 0:
-                    Config.ObjectShape = 0;
+                    Config.ObjectShape = OBJECTSHAPE.CIRCLE;
                     break;
                 case 1:
-                    Config.ObjectShape = 1;
+                    Config.ObjectShape = OBJECTSHAPE.OBJECT;
                     break;
                 default:
-                    Config.ObjectShape = 0;
+                    Config.ObjectShape = OBJECTSHAPE.CIRCLE;
                     break;
             }
         }
@@ -234,13 +234,13 @@ namespace RLSManager
             switch (this.cmbDrowEdgeDetectionArea.SelectedIndex)
             {
                 case 0:
-                    Config.DrawEdgeDetectionArea = 0;
+                    Config.DrawEdgeDetectionArea = DRAWEDGEDETECTIONAREA.STEP;
                     break;
                 case 1:
-                    Config.DrawEdgeDetectionArea = 1;
+                    Config.DrawEdgeDetectionArea = DRAWEDGEDETECTIONAREA.EDGE;
                     break;
                 default:
-                    Config.DrawEdgeDetectionArea = 0;
+                    Config.DrawEdgeDetectionArea = DRAWEDGEDETECTIONAREA.STEP;
                     break;
             }
         }
@@ -300,7 +300,7 @@ namespace RLSManager
                 return;
             }
 
-            Config.Performance = (int)cmbPerformance.SelectedIndex;
+            Config.Performance = cmbPerformance.SelectedIndex;
         }
         /// <summary>
         /// Has no code because the designer sets this button's DialogResult to OK, which closes the

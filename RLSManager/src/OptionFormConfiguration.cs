@@ -75,10 +75,10 @@ namespace RLSManager
         /// </summary>
         public OptionFormConfiguration()
         {
-            ColorMode = 0;
-            Unit = 0;
-            Performance = 0;
-            ObjectShape = 0;
+            ColorMode = COLORMODE.TYPE1;
+            Unit = UNIT.METER;
+            Performance = PERFORMANCE.NORMAL;
+            ObjectShape = OBJECTSHAPE.CIRCLE;
             LoginHide = false;
             PropertiesHide = false;
         }
