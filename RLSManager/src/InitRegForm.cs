@@ -108,9 +108,8 @@ namespace RLSManager
 
 		private void btnBefore_Click(object sender, EventArgs e)
 		{
-			int page = this._page;
 			// Back acts only on page 2; on page 1 the click does nothing.
-			if (page != 1 && page == 2)
+			if (this._page == 2)
 			{
 				this.pnlPage1.Visible = true;
 				this.pnlPage2.Visible = false;
@@ -125,8 +124,8 @@ namespace RLSManager
 		{
 			// Only digits, '.' and backspace get through; any other typed key is marked handled
 			// and never reaches the text box.
-			bool flag = (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar.CompareTo('.') == 0 || e.KeyChar.CompareTo('\b') == 0;
-			if (!flag)
+			bool allowed = (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar.CompareTo('.') == 0 || e.KeyChar.CompareTo('\b') == 0;
+			if (!allowed)
 			{
 				e.Handled = true;
 			}
@@ -250,7 +249,7 @@ namespace RLSManager
 		{
 			// Lists each caption on its own line with the entered value indented below it and a
 			// blank line between pairs; for example, a name caption, then " " plus the typed name.
-			string text = string.Format("{0}\n {1}\n\n{2}\n {3}\n\n{4}\n {5}", new object[]
+			this.lblConfirm.Text = string.Format("{0}\n {1}\n\n{2}\n {3}\n\n{4}\n {5}", new object[]
 			{
 				this.lblName.Text,
 				this.txtName.Text,
@@ -259,7 +258,6 @@ namespace RLSManager
 				this.lblIPv4Addr.Text,
 				this.txtIPv4Addr.Text
 			});
-			this.lblConfirm.Text = text;
 		}
 
 		private void btnExit_Click(object sender, EventArgs e)

@@ -63,10 +63,9 @@ namespace RLSManager
 			{
 				if (this.Layer == 0 || this._layer == this.Layer)
 				{
-					int num = (int)e.Key;
 					// The timer calls this on a worker thread; the drawing runs on the form's thread
 					// (on Mono, drawing from two threads at once crashes the process).
-					if (num == 0 && this.IsHandleCreated)
+					if ((int)e.Key == 0 && this.IsHandleCreated)
 					{
 						this.BeginInvoke((MethodInvoker)delegate
 						{
