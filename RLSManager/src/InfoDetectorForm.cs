@@ -88,9 +88,9 @@ namespace RLSManager
 		/// </summary>
 		private bool IsExistSameName(string name)
 		{
-			foreach (InfoDetector current in _config.InfoDetectorList)
+			foreach (InfoDetector detector in _config.InfoDetectorList)
 			{
-				if (current != _config.TargetInfoDetector && current.DetectorName.CompareTo(name) == 0)
+				if (detector != _config.TargetInfoDetector && detector.DetectorName.CompareTo(name) == 0)
 				{
 					return true;
 				}

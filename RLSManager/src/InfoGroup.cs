@@ -46,8 +46,7 @@ namespace RLSManager
 		}
 		public void AddDetector()
 		{
-			InfoDetector item = new InfoDetector();
-			DetectorList.Add(item);
+			DetectorList.Add(new InfoDetector());
 		}
 		/// <summary>
 		/// An entry whose name already exists in the group is dropped without notice.
@@ -77,11 +76,11 @@ namespace RLSManager
 		/// </summary>
 		public InfoDetector PickupDetInfoByName(string name)
 		{
-			foreach (InfoDetector current in DetectorList)
+			foreach (InfoDetector detector in DetectorList)
 			{
-				if (current.DetectorName.CompareTo(name) == 0)
+				if (detector.DetectorName.CompareTo(name) == 0)
 				{
-					return current;
+					return detector;
 				}
 			}
 			return null;

@@ -99,9 +99,9 @@ namespace RLSManager
 
 		private bool IsExistSameGroupName()
 		{
-			foreach (InfoGroup current in m_infoGroupList)
+			foreach (InfoGroup group in m_infoGroupList)
 			{
-				if (current.GroupName.CompareTo(txtGroup.Text) == 0)
+				if (group.GroupName.CompareTo(txtGroup.Text) == 0)
 				{
 					return true;
 				}
