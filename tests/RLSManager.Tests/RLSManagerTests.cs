@@ -1,6 +1,6 @@
 /*
- * The program's jobs (part 006) through its own classes, as Program and RLSManagerForm join them,
- * plus the plug-in discovery of part 002. Forms need a display (xvfb-run). Modal windows are driven
+ * The jobs of the program (RLSManager) through its own classes, as Program and RLSManagerForm join them,
+ * plus the plug-in discovery of AlvaroRLSManagerPlugins. Forms need a display (xvfb-run). Modal windows are driven
  * by a timer (Drive); none stays open.
  */
 using System;
@@ -181,7 +181,7 @@ public class RLSManagerTests : IDisposable
         return g;
     }
 
-    // ---- 006 job 1: the start --------------------------------------------------------------
+    // ---- job 1: the start ------------------------------------------------------------------
 
     [Fact]
     public void StartLoginRefusesAWrongPasswordThenAcceptsTheFallbackPairAndLoadsThePlugins()
