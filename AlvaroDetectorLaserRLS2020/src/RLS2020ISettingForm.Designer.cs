@@ -2000,7 +2000,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "RLS2020ISettingForm";
-            this.Shown += new System.EventHandler(this.RLS2020SSettingForm_Shown);
+            this.Shown += new System.EventHandler(this.RLS2020ISettingForm_Shown);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

@@ -375,7 +375,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
             }
         }
 
-        private void RLS2020SSettingForm_Shown(object sender, EventArgs e) {
+        private void RLS2020ISettingForm_Shown(object sender, EventArgs e) {
             UpdateMapConfig();
             _map = new LaserDetectorConfigurationMap(_mapConfig);
             _map.MaskedArray = _tmpMaskingSetting[tabControl2.SelectedIndex].Cell;

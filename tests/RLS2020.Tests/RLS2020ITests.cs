@@ -85,7 +85,7 @@ namespace RLS2020.Tests
         {
             var form = new RLS2020ISettingForm { Zoom = 1f };
             form.SetMapData(new MapData());
-            Handler(form, "RLS2020SSettingForm_Shown");
+            Handler(form, "RLS2020ISettingForm_Shown");
             return form;
         }
 
