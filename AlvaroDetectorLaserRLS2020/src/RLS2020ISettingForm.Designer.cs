@@ -319,7 +319,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.lblView.Name = "lblView";
             this.lblView.SizeChanged += new System.EventHandler(this.lblView_SizeChanged);
             this.lblView.Click += new System.EventHandler(this.lblView_Click);
-            this.lblView.Paint += new System.Windows.Forms.PaintEventHandler(this.label2_Paint);
+            this.lblView.Paint += new System.Windows.Forms.PaintEventHandler(this.lblView_Paint);
             this.lblView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblView_MouseDown);
             this.lblView.MouseEnter += new System.EventHandler(this.lblView_MouseEnter);
             this.lblView.MouseLeave += new System.EventHandler(this.lblView_MouseLeave);

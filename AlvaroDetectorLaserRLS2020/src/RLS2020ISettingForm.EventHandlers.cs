@@ -375,7 +375,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             return num;
         }
 
-        private void label2_Paint(object sender, PaintEventArgs e)
+        private void lblView_Paint(object sender, PaintEventArgs e)
         {
             this.UpdateMapConfig();
             this._map.MaskedEnable = this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Enable == 1;

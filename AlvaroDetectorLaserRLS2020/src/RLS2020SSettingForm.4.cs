@@ -617,7 +617,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// <summary>
         /// マップ描画イベントハンドラ
         /// </summary>
-        private void label2_Paint(object sender, PaintEventArgs e)
+        private void lblView_Paint(object sender, PaintEventArgs e)
         {
             // The map config is refreshed before each paint, and MaskedEnable follows the current
             // tab's Enable.

@@ -39,7 +39,7 @@ namespace RLS2020.Tests
                 using (var bmp = new System.Drawing.Bitmap(view.Width, view.Height))
                 using (var g = System.Drawing.Graphics.FromImage(bmp))
                 {
-                    form.GetType().GetMethod("label2_Paint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    form.GetType().GetMethod("lblView_Paint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(form, new object[] { view, new PaintEventArgs(g, view.ClientRectangle) });
                     Assert.NotEqual(bmp.GetPixel(1, 1), bmp.GetPixel(view.Width / 4, view.Height / 4));
                 }
