@@ -13,27 +13,27 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             int i;
             int[] detectionAreaDistances = this._map.GetDetectionAreaDistances();
-            int num2 = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
-            int[] numArray2 = new int[this._searchInfo.TotalStep];
-            if (num2 == 1)
+            int step = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
+            int[] newDistances = new int[this._searchInfo.TotalStep];
+            if (step == 1)
             {
                 for (i = 0; i < this._searchInfo.TotalStep; i++)
                 {
-                    numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] : this._searchInit.Distance[i];
-                    numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] > int.Parse(this.AreaOffset)) ? numArray2[i] : int.Parse(this.AreaOffset);
+                    newDistances[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] : this._searchInit.Distance[i];
+                    newDistances[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] > int.Parse(this.AreaOffset)) ? newDistances[i] : int.Parse(this.AreaOffset);
                 }
             }
             else
             {
                 try
                 {
-                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += num2)
+                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += step)
                     {
-                        int index = i / num2;
-                        numArray2[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
-                        numArray2[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] > int.Parse(this.AreaOffset)) ? numArray2[i] : int.Parse(this.AreaOffset);                      
+                        int index = i / step;
+                        newDistances[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
+                        newDistances[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] > int.Parse(this.AreaOffset)) ? newDistances[i] : int.Parse(this.AreaOffset);                      
 
-                        for (int k = 1; k < num2; k++) numArray2[i + k] = numArray2[i];
+                        for (int k = 1; k < step; k++) newDistances[i + k] = newDistances[i];
                     }
                 }
                 catch
@@ -44,7 +44,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this._map.DelAllDetectionAreaPoint();
             for (i = 0; i < this._searchInfo.TotalStep; i += this._searchInfo.TotalStep / this._searchInfo.ActiveStep)
             {
-                this._map.AddDetectionAreaPoint(numArray2[this._searchInfo.TotalStep - i - 1], i / num2, false);
+                this._map.AddDetectionAreaPoint(newDistances[this._searchInfo.TotalStep - i - 1], i / step, false);
             }
             this.lblView.Invalidate();
         }
@@ -153,8 +153,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.UpdateSettingFiles();
             int i;
             int[] detectionAreaDistances = this._map.GetDetectionAreaDistances();
-            int num2 = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
-            if (num2 == 1)
+            int step = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
+            if (step == 1)
             {
                 for (i = 0; i < this._searchInfo.TotalStep; i++)
                 {
@@ -165,11 +165,11 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += num2)
+                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += step)
                     {
-                        int index = i / num2;
+                        int index = i / step;
                         this._searchInfo.Distance[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
-                        for (int k = 1; k < num2; k++) this._searchInfo.Distance[i + k] = this._searchInfo.Distance[i];
+                        for (int k = 1; k < step; k++) this._searchInfo.Distance[i + k] = this._searchInfo.Distance[i];
                     }
                 }
                 catch
@@ -316,19 +316,19 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void AddCmbAllocateAlarmList()
         {
-            bool flag = true;
+            bool maskMode = true;
             switch (this.tabControl2.SelectedIndex)
             {
                 case 0:
                     if (this.rdbMask1ModeAllocate.Checked)
                     {
-                        flag = false;
+                        maskMode = false;
                     }
                     break;
             }
             this.cmbAllocateAlarm.BeginUpdate();
             this.cmbAllocateAlarm.Items.Clear();
-            if (flag)
+            if (maskMode)
             {
                 this.cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK);
                 this.cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE);
@@ -347,7 +347,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private byte GetMaskingFlag()
         {
-            byte num = 15;
+            byte maskingFlag = 15;
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
             {
                 return 15;
@@ -370,9 +370,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_B2) == 0)
             {
-                num = 3;
+                maskingFlag = 3;
             }
-            return num;
+            return maskingFlag;
         }
 
         private void lblView_Paint(object sender, PaintEventArgs e)
