@@ -56,25 +56,25 @@ namespace Alvaro.Detector.Laser.RLS2020
                 switch (this._showPageNumber)
                 {
                     case 0:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_23);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
                     case 1:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_24);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_24);
                         break;
                     case 2:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_25);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_25);
                         break;
                     case 3:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_26);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_26);
                         break;
                     case 4:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_27);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_27);
                         break;
                     case 5:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_28);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_28);
                         break;
                     default:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_23);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
                 }
             }
@@ -185,7 +185,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             if (this.btnUpdateView1.Text.CompareTo(RLS2020ISettingFormCustomRes.BTN_START_AREA_UPDATE) == 0)
             {
                 this.btnUpdateView1.Text = RLS2020ISettingFormCustomRes.BTN_STOP_AREA_UPDATE;
-                this._timer.Add(TimerNo.UPDATE_SENSING, 0x3e8, true);
+                this._timer.Add(TimerNo.UPDATE_SENSING, 1000, true);
             }
             else
             {
@@ -302,8 +302,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void txtMask1Name_TextChanged(object sender, EventArgs e)
         {
-            TextBox box = (TextBox)sender;
-            this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Name = box.Text;
+            this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Name = ((TextBox)sender).Text;
         }
 
         public void SetMapData(MapData data)
@@ -379,7 +378,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             this.UpdateMapConfig();
             this._map.MaskedEnable = this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Enable == 1;
-            ((LaserDetectorMap)this._map).GetAreaBmp(e.Graphics, this._mapConfig);
+            this._map.GetAreaBmp(e.Graphics, this._mapConfig);
         }
 
         private void lblView_Click(object sender, EventArgs e)
@@ -460,7 +459,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {
                         if (e.Button == MouseButtons.Left)
                         {
-                            ((LaserDetectorMap)this._map).AddMaskingData(this.GetMaskingFlag());
+                            this._map.AddMaskingData(this.GetMaskingFlag());
                         }
                     }
                     else if (e.Button == MouseButtons.Left)
@@ -564,7 +563,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {
                         if (e.Button == MouseButtons.Left)
                         {
-                            ((LaserDetectorMap)this._map).AddMaskingData(this.GetMaskingFlag());
+                            this._map.AddMaskingData(this.GetMaskingFlag());
                         }
                     }
                 }
@@ -633,8 +632,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void nudNonDetectArea_ValueChanged(object sender, EventArgs e)
         {
-            int num = (int)(this.nudDetectVLine.Value * 1000.0m);
-            this._searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, num.ToString());
+            this._searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, ((int)(this.nudDetectVLine.Value * 1000.0m)).ToString());
             this.lblView.Invalidate();
         }
 
@@ -717,16 +715,16 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 this.lblColor1.Text = "B2";
                 this.lblColor1.ForeColor = Color.Black;
-                this.lblColor1.FillColor = Color.FromArgb(0xff, 0xff, 0xc0, 160);
+                this.lblColor1.FillColor = Color.FromArgb(255, 255, 192, 160);
                 this.lblColor2.Text = "B1";
                 this.lblColor2.ForeColor = Color.Black;
-                this.lblColor2.FillColor = Color.FromArgb(0xff, 0x57, 0xff, 0x92);
+                this.lblColor2.FillColor = Color.FromArgb(255, 87, 255, 146);
                 this.lblColor3.Text = "A1";
                 this.lblColor3.ForeColor = Color.Black;
-                this.lblColor3.FillColor = Color.FromArgb(0xff, 0xc0, 0, 0xff);
+                this.lblColor3.FillColor = Color.FromArgb(255, 192, 0, 255);
                 this.lblColor4.Text = "A2";
                 this.lblColor4.ForeColor = Color.Black;
-                this.lblColor4.FillColor = Color.FromArgb(0xff, 0, 0xc0, 0xc0);
+                this.lblColor4.FillColor = Color.FromArgb(255, 0, 192, 192);
             }
         }
 

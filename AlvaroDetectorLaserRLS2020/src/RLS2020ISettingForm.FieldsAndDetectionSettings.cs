@@ -238,8 +238,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    int _value = int.Parse(value);
-                    switch (_value)
+                    switch (int.Parse(value))
                     {
                         case (int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR:
                             this.rdbIndoor.Checked = true;
@@ -283,8 +282,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    int _value = int.Parse(value);
-                    switch (_value)
+                    switch (int.Parse(value))
                     {
                         case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO:
                             this.rdbAuto.Checked = true;
@@ -619,8 +617,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    int _value = int.Parse(value);
-                    switch (_value)
+                    switch (int.Parse(value))
                     {
                         case 0:
                             this.rdbDetectVAnimalEnable.Checked = false;

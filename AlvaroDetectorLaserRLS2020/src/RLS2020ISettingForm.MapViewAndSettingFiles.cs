@@ -1,4 +1,3 @@
-#region
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -8,8 +7,6 @@ using Alvaro.CustomControls;
 using Alvaro.Detector.Laser.Map;
 using Alvaro.Utils;
 using Alvaro.Utils.Lists;
-
-#endregion
 
 namespace Alvaro.Detector.Laser.RLS2020
 {
@@ -53,9 +50,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.TotalStep = _searchInfo.TotalStep;
             try
             {
-                _mapConfig.MaskingMapConfig.MaskingSize = (int) _tmpMaskingSetting[tabControl2.SelectedIndex].Size;
-                _mapConfig.MaskingMapConfig.TotalBlockRow = (int) _tmpMaskingSetting[tabControl2.SelectedIndex].Row;
-                _mapConfig.MaskingMapConfig.TotalBlockClumn = (int) _tmpMaskingSetting[tabControl2.SelectedIndex].Column;
+                _mapConfig.MaskingMapConfig.MaskingSize = _tmpMaskingSetting[tabControl2.SelectedIndex].Size;
+                _mapConfig.MaskingMapConfig.TotalBlockRow = _tmpMaskingSetting[tabControl2.SelectedIndex].Row;
+                _mapConfig.MaskingMapConfig.TotalBlockClumn = _tmpMaskingSetting[tabControl2.SelectedIndex].Column;
                 _mapConfig.MaskingMapConfig.OffsetBlockRow = 5;
                 _mapConfig.MaskingMapConfig.OffsetBlockColumn = 5;
             }

@@ -275,7 +275,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
             set {
                 try {
                     trbAreaOffset.Value = int.Parse(value);
-                    nudAreaOffset.Value = decimal.Parse((double)trbAreaOffset.Value + "");
+                    nudAreaOffset.Value = decimal.Parse(trbAreaOffset.Value + "");
                 } catch {
                     trbAreaOffset.Enabled = false;
                     nudAreaOffset.Enabled = false;
