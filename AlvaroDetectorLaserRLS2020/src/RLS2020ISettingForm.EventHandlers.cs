@@ -55,22 +55,22 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 switch (this._showPageNumber)
                 {
-                    case 0:
+                    case (int)SettingPage.DETECT_SETTING1:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
-                    case 1:
+                    case (int)SettingPage.DETECT_SETTING2:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_24);
                         break;
-                    case 2:
+                    case (int)SettingPage.DETECT_SETTING3:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_25);
                         break;
-                    case 3:
+                    case (int)SettingPage.DETECTAREA_SETTING1:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_26);
                         break;
-                    case 4:
+                    case (int)SettingPage.MASKAREA_SETTING:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_27);
                         break;
-                    case 5:
+                    case (int)SettingPage.SAVE:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_28);
                         break;
                     default:
@@ -346,10 +346,10 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private byte GetMaskingFlag()
         {
-            byte maskingFlag = 15;
+            byte maskingFlag = MASKING_AREA.NONE;
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
             {
-                return 15;
+                return MASKING_AREA.NONE;
             }
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK) == 0)
             {
@@ -638,13 +638,13 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void rdbAuto_Click(object sender, EventArgs e)
         {
-            this.DetectType = 3.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO.ToString("d");
             this.lblView.Invalidate();
         }
 
         private void DetectTypeClick(object sender, EventArgs e)
         {
-            this.DetectType = 0.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL.ToString("d");
             this.lblView.Invalidate();
         }
 
@@ -663,7 +663,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void rdbHorizontal_Click(object sender, EventArgs e)
         {
-            this.DetectType = 1.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL.ToString("d");
             this.lblView.Invalidate();
         }
 

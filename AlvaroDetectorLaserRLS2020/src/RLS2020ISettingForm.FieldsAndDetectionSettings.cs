@@ -555,10 +555,10 @@ namespace Alvaro.Detector.Laser.RLS2020
                 {
                     switch (int.Parse(value))
                     {
-                        case 0:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE:
                             this.chkAreaAutoRefreshVDT.Checked = this.chkAreaAutoRefreshHDT.Checked = false;
                             break;
-                        case 1:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE:
                             this.chkAreaAutoRefreshVDT.Checked = this.chkAreaAutoRefreshHDT.Checked = true;
                             break;
                         default:
@@ -619,11 +619,11 @@ namespace Alvaro.Detector.Laser.RLS2020
                 {
                     switch (int.Parse(value))
                     {
-                        case 0:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE:
                             this.rdbDetectVAnimalEnable.Checked = false;
                             this.rdbDetectVAnimalDisable.Checked = true;
                             break;
-                        case 1:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE:
                             this.rdbDetectVAnimalEnable.Checked = true;
                             this.rdbDetectVAnimalDisable.Checked = false;
                             break;

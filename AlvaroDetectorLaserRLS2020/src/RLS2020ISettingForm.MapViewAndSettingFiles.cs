@@ -34,7 +34,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             if (DetectType == ((int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL).ToString("d")
                 || (DetectType == ((int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d")
-                    && AutoFunction == 0))
+                    && AutoFunction == (int) AutoFunctionList.Auto))
             {
                 _mapConfig.MapData.MapDetectorSt.DetectVLine = int.Parse(DetectVLine);
             }
@@ -84,7 +84,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.MapDrawingConfig.StartOffset = 10;
             _mapConfig.MapDrawingConfig.ShowMeasure = true;
 
-            if (_showPageNumber == 3)
+            if (_showPageNumber == (int) SettingPage.DETECTAREA_SETTING1)
             {
                 _mapConfig.MapDrawingConfig.ShowInitialArea = true;
             }
@@ -109,7 +109,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _detectionAreaMode = _map.DetectionAreaMode = 0;
             switch (_showPageNumber)
             {
-                case 0:
+                case (int) SettingPage.DETECT_SETTING1:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -133,7 +133,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.DrawFillDetectionArea = true;
                     _mapConfig.MaskingMapConfig.Operation = 0;
                     break;
-                case 1:
+                case (int) SettingPage.DETECT_SETTING2:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -157,7 +157,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.DrawFillDetectionArea = true;
                     _mapConfig.MaskingMapConfig.Operation = 0;
                     break;
-                case 2:
+                case (int) SettingPage.DETECT_SETTING3:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -181,7 +181,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.DrawFillDetectionArea = true;
                     _mapConfig.MaskingMapConfig.Operation = 0;
                     break;
-                case 3:
+                case (int) SettingPage.DETECTAREA_SETTING1:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = true;
                     btnMaskingSetting.Checked = false;
@@ -205,7 +205,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.DrawFillDetectionArea = true;
                     _mapConfig.MaskingMapConfig.Operation = 0;
                     break;
-                case 4:
+                case (int) SettingPage.MASKAREA_SETTING:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = true;
@@ -236,7 +236,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                         _mapConfig.MaskingMapConfig.Operation = 1;
                     }
                     break;
-                case 5:
+                case (int) SettingPage.SAVE:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -314,11 +314,11 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             switch (function)
             {
-                case 0:
+                case (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL:
                     break;
-                case 1:
+                case (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL:
                     break;
-                case 3:
+                case (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO:
                     break;
             }
         }
@@ -453,14 +453,14 @@ namespace Alvaro.Detector.Laser.RLS2020
             //自動モード
             else if (detectionMode == (int) SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO)
             {
-                if (AutoFunction == 1)
+                if (AutoFunction == (int) AutoFunctionList.Bike)
                 {
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_INTERVAL_ENABLE, "1");
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.AREA_AUTO_REFRESH, AreaAutoRefresh);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_H_RADIUS_LIMIT, SearchHRadiusLimit);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_ALERT_MOB_ALARM_TIME, "0");
                 }
-                else if (AutoFunction == 0)
+                else if (AutoFunction == (int) AutoFunctionList.Auto)
                 {
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_MOB_HEIGHT, DetectVMobHeight);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, DetectVLine);

@@ -356,7 +356,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
             _mapConfig.MapColors.CellColor.Add(new MaskingCellColor(3, Color.FromArgb(255, 255, 192, 160)));
             _mapConfig.MapColors.CellColor.Add(new MaskingCellColor(14, Color.Black)); // "未設定"用
 
-            _showPageNumber = 0;
+            _showPageNumber = (int)SettingPage.DETECT_SETTING1;
         }
 
         ~RLS2020ISettingForm() {
@@ -407,7 +407,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
         }
 
         private void btnDetectionSetting_Click(object sender, EventArgs e) {
-            _showPageNumber = 0;
+            _showPageNumber = (int)SettingPage.DETECT_SETTING1;
             _map.DetectionAreaMode = _detectionAreaMode = 0;
             _maskingAreaMode = 0;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -416,7 +416,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
         }
 
         private void btnDetectionAreaSetting_Click(object sender, EventArgs e) {
-            _showPageNumber = 3;
+            _showPageNumber = (int)SettingPage.DETECTAREA_SETTING1;
             _map.DetectionAreaMode = _detectionAreaMode = 1;
             _maskingAreaMode = 0;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -425,7 +425,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
         }
 
         private void btnMaskingSetting_Click(object sender, EventArgs e) {
-            _showPageNumber = 4;
+            _showPageNumber = (int)SettingPage.MASKAREA_SETTING;
             _map.DetectionAreaMode = _detectionAreaMode = 0;
             _maskingAreaMode = 1;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -434,7 +434,7 @@ namespace Alvaro.Detector.Laser.RLS2020 {
         }
 
         private void btnExportSave_Click(object sender, EventArgs e) {
-            _showPageNumber = 5;
+            _showPageNumber = (int)SettingPage.SAVE;
             _map.DetectionAreaMode = _detectionAreaMode = 0;
             _maskingAreaMode = 0;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
