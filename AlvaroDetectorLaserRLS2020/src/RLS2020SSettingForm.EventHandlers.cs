@@ -39,12 +39,12 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // Map distances come back in the opposite order to _searchInit.Distance, so each step
             // below reads them from the end.
-            int[] tmpDetecAreaDistances = _map.GetDetectionAreaDistances();
+            int[] detectionAreaDistances = _map.GetDetectionAreaDistances();
             // Integer ratio of total to active steps: an ActiveStep of 0 throws
             // DivideByZeroException here, and a ratio that is not whole rounds down, e.g. 9/4
             // gives 2. AreaOffset must also parse as an int below, or int.Parse throws.
             int divisionnum = _searchInfo.TotalStep / _searchInfo.ActiveStep;
-            int[] tmpDetectAreaDistances = new int[_searchInfo.TotalStep];
+            int[] newDistances = new int[_searchInfo.TotalStep];
 
             // Each step gets the smaller of the mirrored map distance and the initial distance,
             // raised to AreaOffset when the map distance is not above it. E.g. map 5000, init
@@ -53,12 +53,12 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 for (int count = 0; count < _searchInfo.TotalStep; count++)
                 {
-                    tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.TotalStep - (int)count - 1] < _searchInit.Distance[count])
-                            ? tmpDetecAreaDistances[_searchInfo.TotalStep - (int)count - 1] : _searchInit.Distance[count];
+                    newDistances[count] = (detectionAreaDistances[_searchInfo.TotalStep - count - 1] < _searchInit.Distance[count])
+                            ? detectionAreaDistances[_searchInfo.TotalStep - count - 1] : _searchInit.Distance[count];
                     // The test compares the mirrored map distance, not the value chosen on the
                     // line above, with AreaOffset.
-                    tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.TotalStep - (int)count - 1] > int.Parse(AreaOffset))
-                            ? tmpDetectAreaDistances[count] : int.Parse(AreaOffset);
+                    newDistances[count] = (detectionAreaDistances[_searchInfo.TotalStep - count - 1] > int.Parse(AreaOffset))
+                            ? newDistances[count] : int.Parse(AreaOffset);
                 }
             }
             else
@@ -70,12 +70,12 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // ActiveStep 4, count runs 0,2,4,6 while count2 reads map entries 3,2,1,0.
                     for (int count = 0, count2 = 0; count < _searchInfo.TotalStep - 1; count += divisionnum, count2++)
                     {
-                        tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] < _searchInit.Distance[count])
-                            ? tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] : _searchInit.Distance[count];
-                        tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] > int.Parse(AreaOffset))
-                            ? tmpDetectAreaDistances[count] : int.Parse(AreaOffset);
+                        newDistances[count] = (detectionAreaDistances[_searchInfo.ActiveStep - count2 - 1] < _searchInit.Distance[count])
+                            ? detectionAreaDistances[_searchInfo.ActiveStep - count2 - 1] : _searchInit.Distance[count];
+                        newDistances[count] = (detectionAreaDistances[_searchInfo.ActiveStep - count2 - 1] > int.Parse(AreaOffset))
+                            ? newDistances[count] : int.Parse(AreaOffset);
                         // The other slots of the group copy slot count.
-                        for (int k = 1; k < divisionnum; k++) tmpDetectAreaDistances[count + k] = tmpDetectAreaDistances[count];
+                        for (int k = 1; k < divisionnum; k++) newDistances[count + k] = newDistances[count];
                     }
                 }
                 catch
@@ -92,7 +92,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // and passes the active step i/divisionnum = 0,1,2,3 as the second argument.
             for (int i = 0; i < _searchInfo.TotalStep; i += (_searchInfo.TotalStep / _searchInfo.ActiveStep))
             {
-                _map.AddDetectionAreaPoint((tmpDetectAreaDistances[(_searchInfo.TotalStep - i - 1)]), (i / divisionnum), false);
+                _map.AddDetectionAreaPoint((newDistances[(_searchInfo.TotalStep - i - 1)]), (i / divisionnum), false);
             }
             // Repaints the view so the rebuilt area shows at once.
             lblView.Invalidate();

@@ -203,8 +203,8 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             _mapConfig.MapData.MapMeasureDt.InitialArea = new Int32[_searchInit.ActiveStep];
 
-            int ang = (_searchInit.TotalStep) / _searchInit.ActiveStep;
-            for (int n = 0, k = 0; n < _searchInit.ActiveStep; n++, k += ang)
+            int everystep = (_searchInit.TotalStep) / _searchInit.ActiveStep;
+            for (int n = 0, k = 0; n < _searchInit.ActiveStep; n++, k += everystep)
             {
                 _mapConfig.MapData.MapMeasureDt.InitialArea[n] = _searchInit.Distance[k];
             }
@@ -372,7 +372,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             lblView.Invalidate();
         }
         // マウスホイール
-        private void RLS2020ISettingForm_MouseWheel(object sender, MouseEventArgs e)
+        private void RLS2020SSettingForm_MouseWheel(object sender, MouseEventArgs e)
         {
             try
             {

@@ -528,7 +528,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         public RLS2020SSettingForm() {
             InitializeComponent();
-            this.MouseWheel += new MouseEventHandler(RLS2020ISettingForm_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(RLS2020SSettingForm_MouseWheel);
 
             this._detectionAreaMode = 0;
             this._maskingAreaMode = 0;

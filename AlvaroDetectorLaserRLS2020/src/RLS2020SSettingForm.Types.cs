@@ -25,7 +25,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// <summary>
         /// タブページ
         /// </summary>
-        private enum TabPage : int
+        private enum SettingPage : int
         {
             DETECT_SETTING1     , // 検知設定1
             DETECT_SETTING2     , // 検知設定2
