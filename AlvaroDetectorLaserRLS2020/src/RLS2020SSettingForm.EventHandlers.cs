@@ -346,16 +346,16 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 this.lblColor1.Text = "B2";
                 this.lblColor1.ForeColor = Color.Black;
-                this.lblColor1.FillColor = Color.FromArgb(255, (int)(255), (int)(192), (int)(160));
+                this.lblColor1.FillColor = Color.FromArgb(255, 255, 192, 160);
                 this.lblColor2.Text = "B1";
                 this.lblColor2.ForeColor = Color.Black;
-                this.lblColor2.FillColor = Color.FromArgb(255, (int)(87), (int)(255), (int)(146));
+                this.lblColor2.FillColor = Color.FromArgb(255, 87, 255, 146);
                 this.lblColor3.Text = "A1";
                 this.lblColor3.ForeColor = Color.Black;
-                this.lblColor3.FillColor = Color.FromArgb(255, (int)(192), (int)(0), (int)(255));
+                this.lblColor3.FillColor = Color.FromArgb(255, 192, 0, 255);
                 this.lblColor4.Text = "A2";
                 this.lblColor4.ForeColor = Color.Black;
-                this.lblColor4.FillColor = Color.FromArgb(255, (int)(0), (int)(192), (int)(192));
+                this.lblColor4.FillColor = Color.FromArgb(255, 0, 192, 192);
             }
         }
         #endregion JAMマスク関連

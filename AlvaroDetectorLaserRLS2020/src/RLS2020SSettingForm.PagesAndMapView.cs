@@ -164,9 +164,9 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.TotalStep = _searchInfo.TotalStep;
             try
             {
-                _mapConfig.MaskingMapConfig.MaskingSize = (Int32)_tmpMaskingSetting[tabControl2.SelectedIndex].Size;
-                _mapConfig.MaskingMapConfig.TotalBlockRow = (Int32)_tmpMaskingSetting[tabControl2.SelectedIndex].Row;
-                _mapConfig.MaskingMapConfig.TotalBlockClumn = (Int32)_tmpMaskingSetting[tabControl2.SelectedIndex].Column;
+                _mapConfig.MaskingMapConfig.MaskingSize = _tmpMaskingSetting[tabControl2.SelectedIndex].Size;
+                _mapConfig.MaskingMapConfig.TotalBlockRow = _tmpMaskingSetting[tabControl2.SelectedIndex].Row;
+                _mapConfig.MaskingMapConfig.TotalBlockClumn = _tmpMaskingSetting[tabControl2.SelectedIndex].Column;
                 _mapConfig.MaskingMapConfig.OffsetBlockRow = 5;
                 _mapConfig.MaskingMapConfig.OffsetBlockColumn = 5;
             }
@@ -404,7 +404,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void trbZoom_ValueChanged(object sender, EventArgs e)
         {
-            Zoom = (float)trbZoom.Maximum / (float)(trbZoom.Maximum - trbZoom.Value + 1);
+            Zoom = (float)trbZoom.Maximum / (trbZoom.Maximum - trbZoom.Value + 1);
             lblView.Invalidate();
         }
 

@@ -113,12 +113,12 @@ namespace Alvaro.Detector.Laser.RLS2020
             // マスキング条件
             txtMask1Name.Text = _maskingSetting[0].Name;
             // マスキング1
-            rdbMask1Enable.Checked = (_maskingSetting[0].Enable == 1) ? true : false;
+            rdbMask1Enable.Checked = _maskingSetting[0].Enable == 1;
             // Each masking setting fills its own tab's name box and radio buttons; Enable 1
             // checks the enable button, and Detect 0 checks mask mode while any other Detect value
             // checks allocate mode.
             rdbMask1Unable.Checked = !rdbMask1Enable.Checked;
-            rdbMask1ModeMask.Checked = (_maskingSetting[0].Detect == 0) ? true : false;
+            rdbMask1ModeMask.Checked = _maskingSetting[0].Detect == 0;
             rdbMask1ModeAllocate.Checked = !rdbMask1ModeMask.Checked;
             // マスキング2～4
             TextBox[] txtMaskName = { txtMask2Name, txtMask3Name, txtMask4Name };
@@ -237,8 +237,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             // The stored file selection is the current tab index plus one, so saving with the
             // second tab showing stores "2".
-            int fileSelect = tabControl2.SelectedIndex + 1;
-            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MASK_FILE_SELECT, fileSelect.ToString());
+            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MASK_FILE_SELECT, (tabControl2.SelectedIndex + 1).ToString());
         }
         /// <summary>
         /// 設定ファイルを保存する
@@ -321,8 +320,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // The spinner value is multiplied by 1000 and truncated to int, e.g. 1.25 becomes
             // 1250, and goes straight into the table without passing through DetectVLine.
-            int value = (int)(nudDetectVLine.Value * 1000);
-            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, value.ToString());
+            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, ((int)(nudDetectVLine.Value * 1000)).ToString());
         }
         /// <summary>
         /// 検知領域内リセットボタン押下イベントハンドラ
@@ -398,8 +396,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (!rdb.Checked)
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (result == System.Windows.Forms.DialogResult.Cancel)
+                if (System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
                 }
@@ -427,8 +424,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (!rdb.Checked)
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (result == System.Windows.Forms.DialogResult.Cancel)
+                if (System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
                 }
@@ -622,7 +618,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // The map config is refreshed before each paint, and MaskedEnable follows the current
             // tab's Enable.
             UpdateMapConfig();
-            _map.MaskedEnable = _tmpMaskingSetting[tabControl2.SelectedIndex].Enable == 1 ? true : false;
+            _map.MaskedEnable = _tmpMaskingSetting[tabControl2.SelectedIndex].Enable == 1;
             _map.GetAreaBmp(e.Graphics, _mapConfig);
         }
         private void lblView_MouseDown(object sender, MouseEventArgs e)
@@ -690,7 +686,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     }
                 }
                 // The confirm button is enabled only while there are at least two boundary points.
-                this.btnConfirm1.Enabled = (_map.DetectionAreaPoints.Count < 2) ? false : true;
+                this.btnConfirm1.Enabled = _map.DetectionAreaPoints.Count >= 2;
             }
             else if (_maskingAreaMode == 1)
             {

@@ -560,11 +560,11 @@ namespace Alvaro.Detector.Laser.RLS2020
             LoadSettingFiles();
 
             this._mapConfig = new ConfigurationMapConfigure();
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)1, Color.FromArgb(255, 192, 0, 255)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)0, Color.FromArgb(255, 0, 192, 192)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)2, Color.FromArgb(255, 87, 255, 146)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)3, Color.FromArgb(255, 255, 192, 160)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)14, Color.Black));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(1, Color.FromArgb(255, 192, 0, 255)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(0, Color.FromArgb(255, 0, 192, 192)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(2, Color.FromArgb(255, 87, 255, 146)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(3, Color.FromArgb(255, 255, 192, 160)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(14, Color.Black));
 
             this._showPageNumber = 0;
         }
