@@ -148,22 +148,22 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // value opens the page-0 file.
                 switch (_showPageNumber)
                 {
-                    case 0:
+                    case (int)SettingPage.DETECT_SETTING1:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
-                    case 1:
+                    case (int)SettingPage.DETECT_SETTING2:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_24);
                         break;
-                    case 2:
+                    case (int)SettingPage.DETECT_SETTING3:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_25);
                         break;
-                    case 3:
+                    case (int)SettingPage.DETECTAREA_SETTING1:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_26);
                         break;
-                    case 4:
+                    case (int)SettingPage.MASKAREA_SETTING:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_27);
                         break;
-                    case 5:
+                    case (int)SettingPage.SAVE:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_28);
                         break;
                     default:

@@ -99,7 +99,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
         private void btnDetectionSetting_Click(object sender, EventArgs e)
         {
-            _showPageNumber = 0;
+            _showPageNumber = (int)SettingPage.DETECT_SETTING1;
             _map.DetectionAreaMode = _detectionAreaMode = 0;
             _maskingAreaMode = 0;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -108,7 +108,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
         private void btnDetectionAreaSetting_Click(object sender, EventArgs e)
         {
-            _showPageNumber = 3;
+            _showPageNumber = (int)SettingPage.DETECTAREA_SETTING1;
             _map.DetectionAreaMode = _detectionAreaMode = 1;
             _maskingAreaMode = 0;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -117,7 +117,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
         private void btnMaskingSetting_Click(object sender, EventArgs e)
         {
-            _showPageNumber = 4;
+            _showPageNumber = (int)SettingPage.MASKAREA_SETTING;
             _map.DetectionAreaMode = _detectionAreaMode = 0;
             _maskingAreaMode = 1;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -126,7 +126,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         }
         private void btnExportSave_Click(object sender, EventArgs e)
         {
-            _showPageNumber = 5;
+            _showPageNumber = (int)SettingPage.SAVE;
             _map.DetectionAreaMode = _detectionAreaMode = 0;
             _maskingAreaMode = 0;
             _mapConfig.MapDrawingConfig.ShowDetectionArea = true;
@@ -198,7 +198,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             _mapConfig.MapDrawingConfig.ShowMeasure = true;
 
 
-            if (_showPageNumber == 3) _mapConfig.MapDrawingConfig.ShowInitialArea = true;
+            if (_showPageNumber == (int)SettingPage.DETECTAREA_SETTING1) _mapConfig.MapDrawingConfig.ShowInitialArea = true;
             else _mapConfig.MapDrawingConfig.ShowInitialArea = false;
 
             _mapConfig.MapData.MapMeasureDt.InitialArea = new Int32[_searchInit.ActiveStep];
@@ -217,7 +217,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             switch (_showPageNumber)
             {
-                case 0:
+                case (int)SettingPage.DETECT_SETTING1:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -242,7 +242,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.MaskingMapConfig.Operation = 0;
 
                     break;
-                case 1:
+                case (int)SettingPage.DETECT_SETTING2:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -267,7 +267,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.MaskingMapConfig.Operation = 0;
 
                     break;
-                case 2:
+                case (int)SettingPage.DETECT_SETTING3:
                     btnDetectionSetting.Checked = true;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;
@@ -292,7 +292,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.MaskingMapConfig.Operation = 0;
 
                     break;
-                case 3:
+                case (int)SettingPage.DETECTAREA_SETTING1:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = true;
                     btnMaskingSetting.Checked = false;
@@ -317,7 +317,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     _mapConfig.MaskingMapConfig.Operation = 0;
 
                     break;
-                case 4:
+                case (int)SettingPage.MASKAREA_SETTING:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = true;
@@ -343,7 +343,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     else _mapConfig.MaskingMapConfig.Operation = 1;
 
                     break;
-                case 5:
+                case (int)SettingPage.SAVE:
                     btnDetectionSetting.Checked = false;
                     btnDetectionAreaSetting.Checked = false;
                     btnMaskingSetting.Checked = false;

@@ -158,14 +158,14 @@ namespace Alvaro.Detector.Laser.RLS2020
             // those keys at the values already in the table. Every branch forces the interval key
             // to "1", and the type 1 set forces the alarm time key to "0".
             int detectType = int.Parse(DetectType);
-            if (detectType == 1)
+            if (detectType == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL)
             {
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_INTERVAL_ENABLE, "1");
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.AREA_AUTO_REFRESH, AreaAutoRefresh);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_H_RADIUS_LIMIT, SearchHRadiusLimit);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_ALERT_MOB_ALARM_TIME, "0");
             }
-            else if (detectType == 0)
+            else if (detectType == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL)
             {
                 // This overwrites the DETECT_V_LINE value that nudNonDetectArea_ValueChanged
                 // stores with the DetectVLine property.
@@ -176,18 +176,18 @@ namespace Alvaro.Detector.Laser.RLS2020
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_V_HEIGHT_LIMIT, SearchVHeightLimit);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_ANIMAL, DetectVAnimal);
             }
-            else if (detectType == 3)
+            else if (detectType == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO)
             {
                 // For type 3, AutoFunction 1 writes the same keys as type 1 and AutoFunction 0 the
                 // same keys as type 0; any other AutoFunction value writes none of them.
-                if (AutoFunction == 1)
+                if (AutoFunction == (int)AutoFunctionList.Bike)
                 {
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_INTERVAL_ENABLE, "1");
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.AREA_AUTO_REFRESH, AreaAutoRefresh);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_H_RADIUS_LIMIT, SearchHRadiusLimit);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_ALERT_MOB_ALARM_TIME, "0");
                 }
-                else if (AutoFunction == 0)
+                else if (AutoFunction == (int)AutoFunctionList.Auto)
                 {
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_MOB_HEIGHT, DetectVMobHeight);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, DetectVLine);
@@ -497,10 +497,10 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// </summary>
         private byte GetMaskingFlag()
         {
-            byte maskingFlag = 15;
+            byte maskingFlag = MASKING_AREA.NONE;
             if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
             {
-                maskingFlag = 15;
+                maskingFlag = MASKING_AREA.NONE;
             }
             else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK) == 0)
             {
@@ -524,7 +524,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             else
             {
-                maskingFlag = 15;
+                maskingFlag = MASKING_AREA.NONE;
             }
 
             return maskingFlag;

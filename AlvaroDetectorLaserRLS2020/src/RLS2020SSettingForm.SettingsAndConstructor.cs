@@ -28,13 +28,13 @@ namespace Alvaro.Detector.Laser.RLS2020
                         return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                     }
                 } else if (this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d")) {
-                    if (this.AutoFunction == 0) {
+                    if (this.AutoFunction == (int)AutoFunctionList.Auto) {
                         if (this.chkAreaAutoRefreshVDT.Checked) {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
                         } else {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                         }
-                    } else if (this.AutoFunction == 1) {     // AUTO with the horizontal function
+                    } else if (this.AutoFunction == (int)AutoFunctionList.Bike) {     // AUTO with the horizontal function
                         if (this.chkAreaAutoRefreshHDT.Checked) {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
                         } else {
@@ -566,7 +566,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(3, Color.FromArgb(255, 255, 192, 160)));
             this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(14, Color.Black));
 
-            this._showPageNumber = 0;
+            this._showPageNumber = (int)SettingPage.DETECT_SETTING1;
         }
 
     }

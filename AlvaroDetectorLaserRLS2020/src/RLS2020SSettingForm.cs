@@ -466,12 +466,12 @@ namespace Alvaro.Detector.Laser.RLS2020
                             // AUTO has no panel of its own, so AutoFunction picks one at the
                             // moment of assignment. AutoFunction must be set before this property,
                             // because changing it later does not refresh the panels.
-                            if (AutoFunction == 0)
+                            if (AutoFunction == (int)AutoFunctionList.Auto)
                             {
                                 pnlFunctionVertical.Visible = true;
                                 pnlFunctionHorizontal.Visible = false;
                             }
-                            else if (AutoFunction == 1)
+                            else if (AutoFunction == (int)AutoFunctionList.Bike)
                             {
                                 pnlFunctionVertical.Visible = false;
                                 pnlFunctionHorizontal.Visible = true;
