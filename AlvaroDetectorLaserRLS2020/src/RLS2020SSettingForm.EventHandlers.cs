@@ -39,12 +39,12 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // Map distances come back in the opposite order to _searchInit.Distance, so each step
             // below reads them from the end.
-            int[] tmpDetecAreaDistances = _map.GetDetectionAreaDistances();
+            int[] detectionAreaDistances = _map.GetDetectionAreaDistances();
             // Integer ratio of total to active steps: an ActiveStep of 0 throws
             // DivideByZeroException here, and a ratio that is not whole rounds down, e.g. 9/4
             // gives 2. AreaOffset must also parse as an int below, or int.Parse throws.
             int divisionnum = _searchInfo.TotalStep / _searchInfo.ActiveStep;
-            int[] tmpDetectAreaDistances = new int[_searchInfo.TotalStep];
+            int[] newDistances = new int[_searchInfo.TotalStep];
 
             // Each step gets the smaller of the mirrored map distance and the initial distance,
             // raised to AreaOffset when the map distance is not above it. E.g. map 5000, init
@@ -53,12 +53,12 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 for (int count = 0; count < _searchInfo.TotalStep; count++)
                 {
-                    tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.TotalStep - (int)count - 1] < _searchInit.Distance[count])
-                            ? tmpDetecAreaDistances[_searchInfo.TotalStep - (int)count - 1] : _searchInit.Distance[count];
+                    newDistances[count] = (detectionAreaDistances[_searchInfo.TotalStep - count - 1] < _searchInit.Distance[count])
+                            ? detectionAreaDistances[_searchInfo.TotalStep - count - 1] : _searchInit.Distance[count];
                     // The test compares the mirrored map distance, not the value chosen on the
                     // line above, with AreaOffset.
-                    tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.TotalStep - (int)count - 1] > int.Parse(AreaOffset))
-                            ? tmpDetectAreaDistances[count] : int.Parse(AreaOffset);
+                    newDistances[count] = (detectionAreaDistances[_searchInfo.TotalStep - count - 1] > int.Parse(AreaOffset))
+                            ? newDistances[count] : int.Parse(AreaOffset);
                 }
             }
             else
@@ -70,12 +70,12 @@ namespace Alvaro.Detector.Laser.RLS2020
                     // ActiveStep 4, count runs 0,2,4,6 while count2 reads map entries 3,2,1,0.
                     for (int count = 0, count2 = 0; count < _searchInfo.TotalStep - 1; count += divisionnum, count2++)
                     {
-                        tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] < _searchInit.Distance[count])
-                            ? tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] : _searchInit.Distance[count];
-                        tmpDetectAreaDistances[count] = (tmpDetecAreaDistances[_searchInfo.ActiveStep - count2 - 1] > int.Parse(AreaOffset))
-                            ? tmpDetectAreaDistances[count] : int.Parse(AreaOffset);
+                        newDistances[count] = (detectionAreaDistances[_searchInfo.ActiveStep - count2 - 1] < _searchInit.Distance[count])
+                            ? detectionAreaDistances[_searchInfo.ActiveStep - count2 - 1] : _searchInit.Distance[count];
+                        newDistances[count] = (detectionAreaDistances[_searchInfo.ActiveStep - count2 - 1] > int.Parse(AreaOffset))
+                            ? newDistances[count] : int.Parse(AreaOffset);
                         // The other slots of the group copy slot count.
-                        for (int k = 1; k < divisionnum; k++) tmpDetectAreaDistances[count + k] = tmpDetectAreaDistances[count];
+                        for (int k = 1; k < divisionnum; k++) newDistances[count + k] = newDistances[count];
                     }
                 }
                 catch
@@ -92,7 +92,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             // and passes the active step i/divisionnum = 0,1,2,3 as the second argument.
             for (int i = 0; i < _searchInfo.TotalStep; i += (_searchInfo.TotalStep / _searchInfo.ActiveStep))
             {
-                _map.AddDetectionAreaPoint((tmpDetectAreaDistances[(_searchInfo.TotalStep - i - 1)]), (i / divisionnum), false);
+                _map.AddDetectionAreaPoint((newDistances[(_searchInfo.TotalStep - i - 1)]), (i / divisionnum), false);
             }
             // Repaints the view so the rebuilt area shows at once.
             lblView.Invalidate();
@@ -148,22 +148,22 @@ namespace Alvaro.Detector.Laser.RLS2020
                 // value opens the page-0 file.
                 switch (_showPageNumber)
                 {
-                    case 0:
+                    case (int)SettingPage.DETECT_SETTING1:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
-                    case 1:
+                    case (int)SettingPage.DETECT_SETTING2:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_24);
                         break;
-                    case 2:
+                    case (int)SettingPage.DETECT_SETTING3:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_25);
                         break;
-                    case 3:
+                    case (int)SettingPage.DETECTAREA_SETTING1:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_26);
                         break;
-                    case 4:
+                    case (int)SettingPage.MASKAREA_SETTING:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_27);
                         break;
-                    case 5:
+                    case (int)SettingPage.SAVE:
                         System.Diagnostics.Process.Start(HelpFiles.PATH_FL_28);
                         break;
                     default:
@@ -346,16 +346,16 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 this.lblColor1.Text = "B2";
                 this.lblColor1.ForeColor = Color.Black;
-                this.lblColor1.FillColor = Color.FromArgb(255, (int)(255), (int)(192), (int)(160));
+                this.lblColor1.FillColor = Color.FromArgb(255, 255, 192, 160);
                 this.lblColor2.Text = "B1";
                 this.lblColor2.ForeColor = Color.Black;
-                this.lblColor2.FillColor = Color.FromArgb(255, (int)(87), (int)(255), (int)(146));
+                this.lblColor2.FillColor = Color.FromArgb(255, 87, 255, 146);
                 this.lblColor3.Text = "A1";
                 this.lblColor3.ForeColor = Color.Black;
-                this.lblColor3.FillColor = Color.FromArgb(255, (int)(192), (int)(0), (int)(255));
+                this.lblColor3.FillColor = Color.FromArgb(255, 192, 0, 255);
                 this.lblColor4.Text = "A2";
                 this.lblColor4.ForeColor = Color.Black;
-                this.lblColor4.FillColor = Color.FromArgb(255, (int)(0), (int)(192), (int)(192));
+                this.lblColor4.FillColor = Color.FromArgb(255, 0, 192, 192);
             }
         }
         #endregion JAMマスク関連

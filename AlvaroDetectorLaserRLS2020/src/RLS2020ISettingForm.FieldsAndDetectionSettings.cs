@@ -238,8 +238,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    int _value = int.Parse(value);
-                    switch (_value)
+                    switch (int.Parse(value))
                     {
                         case (int)SEARCHUSR_NAMES.SETTING_SITUATION.INDOOR:
                             this.rdbIndoor.Checked = true;
@@ -283,8 +282,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    int _value = int.Parse(value);
-                    switch (_value)
+                    switch (int.Parse(value))
                     {
                         case (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO:
                             this.rdbAuto.Checked = true;
@@ -557,10 +555,10 @@ namespace Alvaro.Detector.Laser.RLS2020
                 {
                     switch (int.Parse(value))
                     {
-                        case 0:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE:
                             this.chkAreaAutoRefreshVDT.Checked = this.chkAreaAutoRefreshHDT.Checked = false;
                             break;
-                        case 1:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE:
                             this.chkAreaAutoRefreshVDT.Checked = this.chkAreaAutoRefreshHDT.Checked = true;
                             break;
                         default:
@@ -619,14 +617,13 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    int _value = int.Parse(value);
-                    switch (_value)
+                    switch (int.Parse(value))
                     {
-                        case 0:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE:
                             this.rdbDetectVAnimalEnable.Checked = false;
                             this.rdbDetectVAnimalDisable.Checked = true;
                             break;
-                        case 1:
+                        case (int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE:
                             this.rdbDetectVAnimalEnable.Checked = true;
                             this.rdbDetectVAnimalDisable.Checked = false;
                             break;

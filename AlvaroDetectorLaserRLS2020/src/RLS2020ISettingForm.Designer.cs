@@ -319,7 +319,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.lblView.Name = "lblView";
             this.lblView.SizeChanged += new System.EventHandler(this.lblView_SizeChanged);
             this.lblView.Click += new System.EventHandler(this.lblView_Click);
-            this.lblView.Paint += new System.Windows.Forms.PaintEventHandler(this.label2_Paint);
+            this.lblView.Paint += new System.Windows.Forms.PaintEventHandler(this.lblView_Paint);
             this.lblView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblView_MouseDown);
             this.lblView.MouseEnter += new System.EventHandler(this.lblView_MouseEnter);
             this.lblView.MouseLeave += new System.EventHandler(this.lblView_MouseLeave);
@@ -2000,7 +2000,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "RLS2020ISettingForm";
-            this.Shown += new System.EventHandler(this.RLS2020SSettingForm_Shown);
+            this.Shown += new System.EventHandler(this.RLS2020ISettingForm_Shown);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.Panel2.PerformLayout();

@@ -113,12 +113,12 @@ namespace Alvaro.Detector.Laser.RLS2020
             // マスキング条件
             txtMask1Name.Text = _maskingSetting[0].Name;
             // マスキング1
-            rdbMask1Enable.Checked = (_maskingSetting[0].Enable == 1) ? true : false;
+            rdbMask1Enable.Checked = _maskingSetting[0].Enable == 1;
             // Each masking setting fills its own tab's name box and radio buttons; Enable 1
             // checks the enable button, and Detect 0 checks mask mode while any other Detect value
             // checks allocate mode.
             rdbMask1Unable.Checked = !rdbMask1Enable.Checked;
-            rdbMask1ModeMask.Checked = (_maskingSetting[0].Detect == 0) ? true : false;
+            rdbMask1ModeMask.Checked = _maskingSetting[0].Detect == 0;
             rdbMask1ModeAllocate.Checked = !rdbMask1ModeMask.Checked;
             // マスキング2～4
             TextBox[] txtMaskName = { txtMask2Name, txtMask3Name, txtMask4Name };
@@ -158,14 +158,14 @@ namespace Alvaro.Detector.Laser.RLS2020
             // those keys at the values already in the table. Every branch forces the interval key
             // to "1", and the type 1 set forces the alarm time key to "0".
             int detectType = int.Parse(DetectType);
-            if (detectType == 1)
+            if (detectType == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL)
             {
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_INTERVAL_ENABLE, "1");
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.AREA_AUTO_REFRESH, AreaAutoRefresh);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_H_RADIUS_LIMIT, SearchHRadiusLimit);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_ALERT_MOB_ALARM_TIME, "0");
             }
-            else if (detectType == 0)
+            else if (detectType == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL)
             {
                 // This overwrites the DETECT_V_LINE value that nudNonDetectArea_ValueChanged
                 // stores with the DetectVLine property.
@@ -176,18 +176,18 @@ namespace Alvaro.Detector.Laser.RLS2020
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_V_HEIGHT_LIMIT, SearchVHeightLimit);
                 _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_ANIMAL, DetectVAnimal);
             }
-            else if (detectType == 3)
+            else if (detectType == (int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO)
             {
                 // For type 3, AutoFunction 1 writes the same keys as type 1 and AutoFunction 0 the
                 // same keys as type 0; any other AutoFunction value writes none of them.
-                if (AutoFunction == 1)
+                if (AutoFunction == (int)AutoFunctionList.Bike)
                 {
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_INTERVAL_ENABLE, "1");
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.AREA_AUTO_REFRESH, AreaAutoRefresh);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.SEARCH_H_RADIUS_LIMIT, SearchHRadiusLimit);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_ALERT_MOB_ALARM_TIME, "0");
                 }
-                else if (AutoFunction == 0)
+                else if (AutoFunction == (int)AutoFunctionList.Auto)
                 {
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_MOB_HEIGHT, DetectVMobHeight);
                     _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, DetectVLine);
@@ -237,8 +237,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
             // The stored file selection is the current tab index plus one, so saving with the
             // second tab showing stores "2".
-            int fileSelect = tabControl2.SelectedIndex + 1;
-            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MASK_FILE_SELECT, fileSelect.ToString());
+            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_MASK_FILE_SELECT, (tabControl2.SelectedIndex + 1).ToString());
         }
         /// <summary>
         /// 設定ファイルを保存する
@@ -321,8 +320,7 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             // The spinner value is multiplied by 1000 and truncated to int, e.g. 1.25 becomes
             // 1250, and goes straight into the table without passing through DetectVLine.
-            int value = (int)(nudDetectVLine.Value * 1000);
-            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, value.ToString());
+            _searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, ((int)(nudDetectVLine.Value * 1000)).ToString());
         }
         /// <summary>
         /// 検知領域内リセットボタン押下イベントハンドラ
@@ -398,8 +396,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (!rdb.Checked)
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (result == System.Windows.Forms.DialogResult.Cancel)
+                if (System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
                 }
@@ -427,8 +424,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             RadioButton rdb = (RadioButton)sender;
             if (!rdb.Checked)
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (result == System.Windows.Forms.DialogResult.Cancel)
+                if (System.Windows.Forms.MessageBox.Show(RLS2020ISettingFormCustomRes.MESSAGE_MASKMODECHANGE, Alvaro.Detector.Laser.RLS2020.Properties.Resources.TITLE_CONFIRM, System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.Cancel)
                 {
                     return;
                 }
@@ -501,10 +497,10 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// </summary>
         private byte GetMaskingFlag()
         {
-            byte maskingFlag = 15;
+            byte maskingFlag = MASKING_AREA.NONE;
             if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
             {
-                maskingFlag = 15;
+                maskingFlag = MASKING_AREA.NONE;
             }
             else if (cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK) == 0)
             {
@@ -528,7 +524,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             else
             {
-                maskingFlag = 15;
+                maskingFlag = MASKING_AREA.NONE;
             }
 
             return maskingFlag;
@@ -617,12 +613,12 @@ namespace Alvaro.Detector.Laser.RLS2020
         /// <summary>
         /// マップ描画イベントハンドラ
         /// </summary>
-        private void label2_Paint(object sender, PaintEventArgs e)
+        private void lblView_Paint(object sender, PaintEventArgs e)
         {
             // The map config is refreshed before each paint, and MaskedEnable follows the current
             // tab's Enable.
             UpdateMapConfig();
-            _map.MaskedEnable = _tmpMaskingSetting[tabControl2.SelectedIndex].Enable == 1 ? true : false;
+            _map.MaskedEnable = _tmpMaskingSetting[tabControl2.SelectedIndex].Enable == 1;
             _map.GetAreaBmp(e.Graphics, _mapConfig);
         }
         private void lblView_MouseDown(object sender, MouseEventArgs e)
@@ -690,7 +686,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     }
                 }
                 // The confirm button is enabled only while there are at least two boundary points.
-                this.btnConfirm1.Enabled = (_map.DetectionAreaPoints.Count < 2) ? false : true;
+                this.btnConfirm1.Enabled = _map.DetectionAreaPoints.Count >= 2;
             }
             else if (_maskingAreaMode == 1)
             {

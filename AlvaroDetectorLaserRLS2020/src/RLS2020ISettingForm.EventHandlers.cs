@@ -13,27 +13,27 @@ namespace Alvaro.Detector.Laser.RLS2020
         {
             int i;
             int[] detectionAreaDistances = this._map.GetDetectionAreaDistances();
-            int num2 = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
-            int[] numArray2 = new int[this._searchInfo.TotalStep];
-            if (num2 == 1)
+            int step = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
+            int[] newDistances = new int[this._searchInfo.TotalStep];
+            if (step == 1)
             {
                 for (i = 0; i < this._searchInfo.TotalStep; i++)
                 {
-                    numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] : this._searchInit.Distance[i];
-                    numArray2[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] > int.Parse(this.AreaOffset)) ? numArray2[i] : int.Parse(this.AreaOffset);
+                    newDistances[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] : this._searchInit.Distance[i];
+                    newDistances[i] = (detectionAreaDistances[(this._searchInfo.TotalStep - i) - 1] > int.Parse(this.AreaOffset)) ? newDistances[i] : int.Parse(this.AreaOffset);
                 }
             }
             else
             {
                 try
                 {
-                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += num2)
+                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += step)
                     {
-                        int index = i / num2;
-                        numArray2[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
-                        numArray2[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] > int.Parse(this.AreaOffset)) ? numArray2[i] : int.Parse(this.AreaOffset);                      
+                        int index = i / step;
+                        newDistances[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
+                        newDistances[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] > int.Parse(this.AreaOffset)) ? newDistances[i] : int.Parse(this.AreaOffset);                      
 
-                        for (int k = 1; k < num2; k++) numArray2[i + k] = numArray2[i];
+                        for (int k = 1; k < step; k++) newDistances[i + k] = newDistances[i];
                     }
                 }
                 catch
@@ -44,7 +44,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             this._map.DelAllDetectionAreaPoint();
             for (i = 0; i < this._searchInfo.TotalStep; i += this._searchInfo.TotalStep / this._searchInfo.ActiveStep)
             {
-                this._map.AddDetectionAreaPoint(numArray2[this._searchInfo.TotalStep - i - 1], i / num2, false);
+                this._map.AddDetectionAreaPoint(newDistances[this._searchInfo.TotalStep - i - 1], i / step, false);
             }
             this.lblView.Invalidate();
         }
@@ -55,26 +55,26 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 switch (this._showPageNumber)
                 {
-                    case 0:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_23);
+                    case (int)SettingPage.DETECT_SETTING1:
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
-                    case 1:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_24);
+                    case (int)SettingPage.DETECT_SETTING2:
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_24);
                         break;
-                    case 2:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_25);
+                    case (int)SettingPage.DETECT_SETTING3:
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_25);
                         break;
-                    case 3:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_26);
+                    case (int)SettingPage.DETECTAREA_SETTING1:
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_26);
                         break;
-                    case 4:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_27);
+                    case (int)SettingPage.MASKAREA_SETTING:
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_27);
                         break;
-                    case 5:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_28);
+                    case (int)SettingPage.SAVE:
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_28);
                         break;
                     default:
-                        System.Diagnostics.Process.Start(@"" + HelpFiles.PATH_FL_23);
+                        System.Diagnostics.Process.Start(HelpFiles.PATH_FL_23);
                         break;
                 }
             }
@@ -153,8 +153,8 @@ namespace Alvaro.Detector.Laser.RLS2020
             this.UpdateSettingFiles();
             int i;
             int[] detectionAreaDistances = this._map.GetDetectionAreaDistances();
-            int num2 = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
-            if (num2 == 1)
+            int step = this._searchInfo.TotalStep / this._searchInfo.ActiveStep;
+            if (step == 1)
             {
                 for (i = 0; i < this._searchInfo.TotalStep; i++)
                 {
@@ -165,11 +165,11 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 try
                 {
-                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += num2)
+                    for (i = 0; i < (this._searchInfo.TotalStep - 1); i += step)
                     {
-                        int index = i / num2;
+                        int index = i / step;
                         this._searchInfo.Distance[i] = (detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] < this._searchInit.Distance[i]) ? detectionAreaDistances[this._searchInfo.ActiveStep - index - 1] : this._searchInit.Distance[i];
-                        for (int k = 1; k < num2; k++) this._searchInfo.Distance[i + k] = this._searchInfo.Distance[i];
+                        for (int k = 1; k < step; k++) this._searchInfo.Distance[i + k] = this._searchInfo.Distance[i];
                     }
                 }
                 catch
@@ -185,7 +185,7 @@ namespace Alvaro.Detector.Laser.RLS2020
             if (this.btnUpdateView1.Text.CompareTo(RLS2020ISettingFormCustomRes.BTN_START_AREA_UPDATE) == 0)
             {
                 this.btnUpdateView1.Text = RLS2020ISettingFormCustomRes.BTN_STOP_AREA_UPDATE;
-                this._timer.Add(TimerNo.UPDATE_SENSING, 0x3e8, true);
+                this._timer.Add(TimerNo.UPDATE_SENSING, 1000, true);
             }
             else
             {
@@ -302,8 +302,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void txtMask1Name_TextChanged(object sender, EventArgs e)
         {
-            TextBox box = (TextBox)sender;
-            this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Name = box.Text;
+            this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Name = ((TextBox)sender).Text;
         }
 
         public void SetMapData(MapData data)
@@ -316,19 +315,19 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void AddCmbAllocateAlarmList()
         {
-            bool flag = true;
+            bool maskMode = true;
             switch (this.tabControl2.SelectedIndex)
             {
                 case 0:
                     if (this.rdbMask1ModeAllocate.Checked)
                     {
-                        flag = false;
+                        maskMode = false;
                     }
                     break;
             }
             this.cmbAllocateAlarm.BeginUpdate();
             this.cmbAllocateAlarm.Items.Clear();
-            if (flag)
+            if (maskMode)
             {
                 this.cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK);
                 this.cmbAllocateAlarm.Items.Add(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE);
@@ -347,10 +346,10 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private byte GetMaskingFlag()
         {
-            byte num = 15;
+            byte maskingFlag = MASKING_AREA.NONE;
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_DELETE) == 0)
             {
-                return 15;
+                return MASKING_AREA.NONE;
             }
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_MASK) == 0)
             {
@@ -370,16 +369,16 @@ namespace Alvaro.Detector.Laser.RLS2020
             }
             if (this.cmbAllocateAlarm.Text.CompareTo(RLS2020ISettingFormCustomRes.CMBLIST_MASK_B2) == 0)
             {
-                num = 3;
+                maskingFlag = 3;
             }
-            return num;
+            return maskingFlag;
         }
 
-        private void label2_Paint(object sender, PaintEventArgs e)
+        private void lblView_Paint(object sender, PaintEventArgs e)
         {
             this.UpdateMapConfig();
             this._map.MaskedEnable = this._tmpMaskingSetting[this.tabControl2.SelectedIndex].Enable == 1;
-            ((LaserDetectorMap)this._map).GetAreaBmp(e.Graphics, this._mapConfig);
+            this._map.GetAreaBmp(e.Graphics, this._mapConfig);
         }
 
         private void lblView_Click(object sender, EventArgs e)
@@ -460,7 +459,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {
                         if (e.Button == MouseButtons.Left)
                         {
-                            ((LaserDetectorMap)this._map).AddMaskingData(this.GetMaskingFlag());
+                            this._map.AddMaskingData(this.GetMaskingFlag());
                         }
                     }
                     else if (e.Button == MouseButtons.Left)
@@ -564,7 +563,7 @@ namespace Alvaro.Detector.Laser.RLS2020
                     {
                         if (e.Button == MouseButtons.Left)
                         {
-                            ((LaserDetectorMap)this._map).AddMaskingData(this.GetMaskingFlag());
+                            this._map.AddMaskingData(this.GetMaskingFlag());
                         }
                     }
                 }
@@ -633,20 +632,19 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void nudNonDetectArea_ValueChanged(object sender, EventArgs e)
         {
-            int num = (int)(this.nudDetectVLine.Value * 1000.0m);
-            this._searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, num.ToString());
+            this._searchUsrSettings.ChangeValue(SEARCHUSR_NAMES.DETECT_V_LINE, ((int)(this.nudDetectVLine.Value * 1000.0m)).ToString());
             this.lblView.Invalidate();
         }
 
         private void rdbAuto_Click(object sender, EventArgs e)
         {
-            this.DetectType = 3.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO.ToString("d");
             this.lblView.Invalidate();
         }
 
         private void DetectTypeClick(object sender, EventArgs e)
         {
-            this.DetectType = 0.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.VERTICAL.ToString("d");
             this.lblView.Invalidate();
         }
 
@@ -665,7 +663,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         private void rdbHorizontal_Click(object sender, EventArgs e)
         {
-            this.DetectType = 1.ToString("d");
+            this.DetectType = SEARCHUSR_NAMES.SETTING_ALERT_MODE.HORIZONTAL.ToString("d");
             this.lblView.Invalidate();
         }
 
@@ -717,16 +715,16 @@ namespace Alvaro.Detector.Laser.RLS2020
             {
                 this.lblColor1.Text = "B2";
                 this.lblColor1.ForeColor = Color.Black;
-                this.lblColor1.FillColor = Color.FromArgb(0xff, 0xff, 0xc0, 160);
+                this.lblColor1.FillColor = Color.FromArgb(255, 255, 192, 160);
                 this.lblColor2.Text = "B1";
                 this.lblColor2.ForeColor = Color.Black;
-                this.lblColor2.FillColor = Color.FromArgb(0xff, 0x57, 0xff, 0x92);
+                this.lblColor2.FillColor = Color.FromArgb(255, 87, 255, 146);
                 this.lblColor3.Text = "A1";
                 this.lblColor3.ForeColor = Color.Black;
-                this.lblColor3.FillColor = Color.FromArgb(0xff, 0xc0, 0, 0xff);
+                this.lblColor3.FillColor = Color.FromArgb(255, 192, 0, 255);
                 this.lblColor4.Text = "A2";
                 this.lblColor4.ForeColor = Color.Black;
-                this.lblColor4.FillColor = Color.FromArgb(0xff, 0, 0xc0, 0xc0);
+                this.lblColor4.FillColor = Color.FromArgb(255, 0, 192, 192);
             }
         }
 

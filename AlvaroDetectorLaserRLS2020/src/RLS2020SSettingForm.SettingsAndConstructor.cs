@@ -28,13 +28,13 @@ namespace Alvaro.Detector.Laser.RLS2020
                         return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                     }
                 } else if (this.DetectType == ((int)SEARCHUSR_NAMES.SETTING_ALERT_MODE.AUTO).ToString("d")) {
-                    if (this.AutoFunction == 0) {
+                    if (this.AutoFunction == (int)AutoFunctionList.Auto) {
                         if (this.chkAreaAutoRefreshVDT.Checked) {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
                         } else {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.DISABLE).ToString("d");
                         }
-                    } else if (this.AutoFunction == 1) {     // AUTO with the horizontal function
+                    } else if (this.AutoFunction == (int)AutoFunctionList.Bike) {     // AUTO with the horizontal function
                         if (this.chkAreaAutoRefreshHDT.Checked) {
                             return ((int)SEARCHUSR_NAMES.SETTING_ENABLEDISABLE.ENABLE).ToString("d");
                         } else {
@@ -528,7 +528,7 @@ namespace Alvaro.Detector.Laser.RLS2020
 
         public RLS2020SSettingForm() {
             InitializeComponent();
-            this.MouseWheel += new MouseEventHandler(RLS2020ISettingForm_MouseWheel);
+            this.MouseWheel += new MouseEventHandler(RLS2020SSettingForm_MouseWheel);
 
             this._detectionAreaMode = 0;
             this._maskingAreaMode = 0;
@@ -560,13 +560,13 @@ namespace Alvaro.Detector.Laser.RLS2020
             LoadSettingFiles();
 
             this._mapConfig = new ConfigurationMapConfigure();
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)1, Color.FromArgb(255, 192, 0, 255)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)0, Color.FromArgb(255, 0, 192, 192)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)2, Color.FromArgb(255, 87, 255, 146)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)3, Color.FromArgb(255, 255, 192, 160)));
-            ((MapConfigure)this._mapConfig).MapColors.CellColor.Add(new MaskingCellColor((byte)14, Color.Black));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(1, Color.FromArgb(255, 192, 0, 255)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(0, Color.FromArgb(255, 0, 192, 192)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(2, Color.FromArgb(255, 87, 255, 146)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(3, Color.FromArgb(255, 255, 192, 160)));
+            this._mapConfig.MapColors.CellColor.Add(new MaskingCellColor(14, Color.Black));
 
-            this._showPageNumber = 0;
+            this._showPageNumber = (int)SettingPage.DETECT_SETTING1;
         }
 
     }
