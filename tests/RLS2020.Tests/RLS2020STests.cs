@@ -13,7 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace RLS2020.Tests
 {
     /// <summary>
-    /// RLS-2020S (part 005) through its plug-in class as the program calls it, in a fresh copy of the shipped
+    /// RLS-2020S through its plug-in class as the program calls it, in a fresh copy of the shipped
     /// setting files; the modal window is driven from a WinForms timer inside its modal loop.
     /// </summary>
     public class RLS2020STests
