@@ -147,6 +147,14 @@ public class UtilsTests
         Assert.Equal("127.0.0.1", ip);
         ctrl.Stop();
 
+        // Stop() from the event handler ends a repeating monitor.
+        ctrl = new SupervisedCtrl(new SupervisedCtrlConfigure { sendInterval = 1, sendOnce = false });
+        int events = 0;
+        ctrl.ConnectionSuccess += (s, e) => { Interlocked.Increment(ref events); ((SupervisedCtrl)s).Stop(); };
+        ctrl.Start(IPAddress.Loopback);
+        Thread.Sleep(4500);
+        Assert.Equal(1, events);
+
         // A ping that throws (Mono's raw IPv4 ping refuses ::1) counts as failed, not as a crash.
         ctrl = new SupervisedCtrl(new SupervisedCtrlConfigure { sendInterval = 1, sendOnce = true, retryCount = 1 });
         ok.Reset();

@@ -277,12 +277,6 @@ namespace Alvaro.Utils.Supervised
             catch(SupervisedMissingException e)
             {
             }
-
-            // Every ping of this round ends before the next round starts
-            foreach (Thread started in threads)
-            {
-                started.Join();
-            }
 		}
 
 		// Ping送信
