@@ -257,9 +257,6 @@ namespace Alvaro.Utils.Supervised
 			if (_dataList.Count <= 0)
 				return;
 
-            // スレッドリスト作る
-            List<Thread> threads = new List<Thread>();
-
 			// 通信開始
             try
             {
@@ -269,7 +266,6 @@ namespace Alvaro.Utils.Supervised
                     foreach (SupervisedCtrlData data in _dataList)
                     {
                         clientThread = new Thread(new ParameterizedThreadStart(PingSend));
-                        threads.Add(clientThread);
                         clientThread.Start(data);
                     }
                 }
